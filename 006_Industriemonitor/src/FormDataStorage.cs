@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using SELDAVIK.MP85AToolkit;
 using SELDAVIK.UserControlsForMonitor;
-using SELDAVIK.MP85AToolkit.ProcessFiles;
+using static SELDAVIK.MP85AToolkit.ProcessFiles;
 using SELDAVIK.TouchKey;
 using SELDAVIK.TouchNavi;
 

@@ -8,7 +8,6 @@ using Industriemonitor.Properties;
 using SELDAVIK.Common.Types;
 
 using SELDAVIK.MP85AToolkit;
-using SELDAVIK.MP85AToolkit.Process;
 
 using SELDAVIK.Common.GraphImp.ProEssentials;
 
