@@ -5,6 +5,8 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using SELDAVIK.Communication;
+using SELDAVIK.MP85AToolkit;
+using SELDAVIK.UserControlsForMonitor;
 
 namespace Industriemonitor
 {
@@ -34,10 +36,10 @@ namespace Industriemonitor
 
         public SystemParameters SystemPars;
 
-        // Later issues place touchKey1 (SELDAVIK.TouchKey.TouchKey) in panelKeyboard,
-        // touchNaviControl1 (SELDAVIK.TouchNavi.TouchNaviControl) in panelNavigation and
-        // userControlMULTIMonitor1 (SELDAVIK.UserControlsForMonitor.UserControlMULTIMonitor) in
-        // panelMonitor, together with the dialogs' navigation and the device work.
+        // Keyboard, navigation and monitor belong to the main form; the dialogs only drive them.
+        public SELDAVIK.TouchKey.TouchKey touchKey1;
+        public SELDAVIK.TouchNavi.TouchNaviControl touchNaviControl1;
+        public UserControlMULTIMonitor userControlMULTIMonitor1;
         private Panel panelHeader;
         private Label labelTitle;
         private Panel panelNavigation;
@@ -86,6 +88,164 @@ namespace Industriemonitor
             SystemPars.BorderWidth = SystemInformation.FrameBorderSize.Width;
 
             RestoreLoggingConfiguration();
+
+            touchNaviControl1.UserLevel = Math.Max(0, Math.Min(2, Properties.Settings.Default.UserLevel));
+            AddNavigationEntries();
+            LoadPlugins();
+            ConnectDevices();
+        }
+
+        /// <summary>
+        /// One navigation entry for each dialog, with the lowest user level that may open it.
+        /// </summary>
+        private void AddNavigationEntries()
+        {
+            AddDialogEntry("User level", 0, delegate { return new FormUserLevel(this); });
+            AddDialogEntry("Devices", 2, delegate { return new FormChooseDeviceList(this); });
+            AddDialogEntry("Sensor", 1, delegate { return new FormSensorSettings(this); });
+            AddDialogEntry("Characteristic curve", 1, delegate { return new FormCharacteristicCurve(this); });
+            AddDialogEntry("Signal processing", 1, delegate { return new FormSignalProcessing(this); });
+            AddDialogEntry("Limit values", 1, delegate { return new FormLimitValues(this); });
+            AddDialogEntry("Start/stop conditions", 1, delegate { return new FormStartStopConditions(this); });
+            AddDialogEntry("Data reduction", 1, delegate { return new FormDataReduction(this); });
+            AddDialogEntry("Tolerance windows", 1, delegate { return new FormWindowSettings(this); });
+            AddDialogEntry("Envelope", 1, delegate { return new FormEnvelopeSettings(this); });
+            AddDialogEntry("Tolerance band", 1, delegate { return new FormToleranceBandSettings(this); });
+            AddDialogEntry("Digital inputs", 1, delegate { return new FormDigitalInputs(this); });
+            AddDialogEntry("Digital outputs", 1, delegate { return new FormDigitalOutputs(this); });
+            AddDialogEntry("Data storage", 1, delegate { return new FormDataStorage(this); });
+            AddDialogEntry("View data files", 0, delegate { return new FormViewDataFiles(this); });
+            AddDialogEntry("Load parameter set", 1, delegate { return new FormManageDeviceSettings(this, "Load parameter set", "RRR"); });
+            AddDialogEntry("Parameter sets", 2, delegate { return new FormManageDeviceSettings(this, "Parameter sets", ""); });
+            AddDialogEntry("Fitting points", 2, delegate { return new FormManageFittingPoints(this); });
+            AddDialogEntry("Backup/restore", 2, delegate { return new FormBackupRestore(this); });
+            AddDialogEntry("Log settings", 0, delegate { return new FormLogSettings(this); });
+        }
+
+        private void AddDialogEntry(string text, int minUserLevel, Func<Form> create)
+        {
+            touchNaviControl1.AddEntry(text, minUserLevel, delegate
+            {
+                try
+                {
+                    using (Form dialog = create())
+                    {
+                        ShowPanel(dialog);
+                    }
+                }
+                catch (Exception ex)
+                {
+                    Logger.WriteLogEntry(this, text, Logger.LoggingType.Error, ex.ToString());
+                    new FormQuestionDialog(ex.Message).ShowDialog(this);
+                }
+                touchKey1.Visible = false;
+            });
+        }
+
+        /// <summary>
+        /// Plug-ins are the assemblies in the Plugins folder beside the program: each public Form
+        /// named PluginForm with a constructor taking the main form gets a navigation entry that
+        /// shows it modeless.
+        /// </summary>
+        private void LoadPlugins()
+        {
+            string folder = Path.Combine(Application.StartupPath, "Plugins");
+            if (!Directory.Exists(folder))
+                return;
+            foreach (string file in Directory.GetFiles(folder, "*.dll"))
+            {
+                try
+                {
+                    foreach (Type type in Assembly.LoadFrom(file).GetExportedTypes())
+                    {
+                        ConstructorInfo ctor = type.GetConstructor(new Type[] { typeof(FormMain) });
+                        if (type.Name != "PluginForm" || !typeof(Form).IsAssignableFrom(type) || ctor == null)
+                            continue;
+                        touchNaviControl1.AddEntry(type.Namespace, 0, delegate
+                        {
+                            ((Form)ctor.Invoke(new object[] { this })).Show(this);
+                        });
+                    }
+                }
+                catch (Exception ex)
+                {
+                    Logger.WriteLogEntry(this, "Plug-in " + file, Logger.LoggingType.Error, ex.ToString());
+                }
+            }
+        }
+
+        /// <summary>
+        /// A device worker for each address of the IPList setting ("#ip1#ip2").
+        /// </summary>
+        public void ConnectDevices()
+        {
+            userControlMULTIMonitor1.SetDevices(Properties.Settings.Default.IPList.Split('#'));
+        }
+
+        /// <summary>
+        /// Opens the help text of a dialog: Help/&lt;dialog class&gt;.txt beside the program.
+        /// </summary>
+        public void ShowHelp(Form caller)
+        {
+            string file = Path.Combine(Path.Combine(Application.StartupPath, "Help"), caller.GetType().Name + ".txt");
+            ShowPanel(new FormHelp(caller, file));
+        }
+
+        /// <summary>
+        /// Makes all monitors re-read their device settings after a dialog has written them.
+        /// </summary>
+        public void UpdateAllMonitors()
+        {
+            userControlMULTIMonitor1.UpdateOverview();
+            userControlMULTIMonitor1.EasyMonitor.UpdateUI(true);
+        }
+
+        /// <summary>
+        /// The PC copy of the current device's parameter set, taken when a dialog opens.
+        /// </summary>
+        private string ParameterSetCacheFile(MP85 device)
+        {
+            return Path.Combine(Application.UserAppDataPath, "PSCache_" + device.IPAddress + ".bin");
+        }
+
+        public void BackupParameterSetToPCCache()
+        {
+            MP85 device = userControlMULTIMonitor1.CurrentDevice;
+            device.SaveToBinary(ParameterSetCacheFile(device));
+        }
+
+        /// <summary>
+        /// Cancel path of a dialog: writes the PC copy back to the device.
+        /// </summary>
+        public void RestoreParameterSetFromPCCache()
+        {
+            MP85 device = userControlMULTIMonitor1.CurrentDevice;
+            string file = ParameterSetCacheFile(device);
+            if (File.Exists(file))
+                device.RestoreFromBinary(file);
+        }
+
+        /// <summary>
+        /// A long device communication timeout for long transfers; SetTimeOutLow restores the normal one.
+        /// </summary>
+        public void SetTimeOutHigh()
+        {
+            foreach (DeviceWorker worker in userControlMULTIMonitor1.DeviceWorkers)
+            {
+                SDOOverIP connection = worker.Device.Connection as SDOOverIP;
+                if (connection != null)
+                    connection.SetTimeOutHigh();
+            }
+        }
+
+        public void SetTimeOutLow()
+        {
+            foreach (DeviceWorker worker in userControlMULTIMonitor1.DeviceWorkers)
+            {
+                SDOOverIP connection = worker.Device.Connection as SDOOverIP;
+                if (connection != null)
+                    connection.SetTimeOutLow();
+            }
         }
 
         /// <summary>
@@ -114,7 +274,14 @@ namespace Industriemonitor
             this.panelNavigation = new Panel();
             this.panelKeyboard = new Panel();
             this.panelMonitor = new Panel();
+            this.touchKey1 = new SELDAVIK.TouchKey.TouchKey();
+            this.touchNaviControl1 = new SELDAVIK.TouchNavi.TouchNaviControl();
+            this.userControlMULTIMonitor1 = new UserControlMULTIMonitor();
             this.SuspendLayout();
+
+            this.touchNaviControl1.Dock = DockStyle.Fill;
+            this.touchKey1.Dock = DockStyle.Bottom;
+            this.userControlMULTIMonitor1.Dock = DockStyle.Fill;
 
             this.labelTitle.Dock = DockStyle.Fill;
             this.labelTitle.ForeColor = Color.White;
@@ -131,12 +298,15 @@ namespace Industriemonitor
             this.panelNavigation.Dock = DockStyle.Right;
             this.panelNavigation.Width = 220;
             this.panelNavigation.BackColor = Color.LightSteelBlue;
+            this.panelNavigation.Controls.Add(this.touchNaviControl1);
 
             this.panelKeyboard.Dock = DockStyle.Bottom;
-            this.panelKeyboard.Height = 0;
+            this.panelKeyboard.AutoSize = true;
+            this.panelKeyboard.Controls.Add(this.touchKey1);
 
             this.panelMonitor.Dock = DockStyle.Fill;
             this.panelMonitor.BackColor = Color.White;
+            this.panelMonitor.Controls.Add(this.userControlMULTIMonitor1);
 
             this.Controls.Add(this.panelMonitor);
             this.Controls.Add(this.panelNavigation);
@@ -263,7 +433,11 @@ namespace Industriemonitor
         /// </summary>
         public string GetMeasValPrecisionFormatString(int channel)
         {
-            return "0.000";
+            MP85 device = userControlMULTIMonitor1.CurrentDevice;
+            if (device == null || !device.IsConnected)
+                return "0.000";
+            int decimals = channel == 0 ? device.ChannelX.PostDecimalplaces : device.ChannelY.PostDecimalplaces;
+            return decimals > 0 ? "0." + new string('0', decimals) : "0";
         }
 
         /// <summary>

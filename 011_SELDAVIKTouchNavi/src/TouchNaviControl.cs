@@ -14,7 +14,7 @@ namespace SELDAVIK.TouchNavi
     {
         private const int WM_KEYDOWN = 0x0100;
         private const int WM_LBUTTONDOWN = 0x0201;
-        private const int EntryHeight = 64;
+        private const int EntryHeight = 36;
 
         private readonly List<Button> mEntries = new List<Button>();
         private readonly Label mLevelLabel = new Label();
@@ -27,6 +27,7 @@ namespace SELDAVIK.TouchNavi
         public TouchNaviControl()
         {
             BackColor = Color.SteelBlue;
+            AutoScroll = true;
             Size = new Size(160, 480);
             mLevelLabel.Dock = DockStyle.Bottom;
             mLevelLabel.Height = 32;

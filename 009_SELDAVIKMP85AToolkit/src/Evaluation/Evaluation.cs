@@ -48,7 +48,13 @@ namespace SELDAVIK.MP85AToolkit
             RelativeWindows = new RelativeWindows(device);
         }
 
-        public EvaluationModes Mode { get; set; }
+        /// <summary>How the device judges a curve (object 0x2950/50).</summary>
+        public EvaluationModes Mode
+        {
+            get { return (EvaluationModes)mDevice.Read(ObjectTable.EVALUATION_MODE); }
+            set { mDevice.Write(ObjectTable.EVALUATION_MODE, (ushort)value); }
+        }
+
         public Window AlarmWindow { get; private set; }
         public Window RangeWindow { get; private set; }
         public ToleranceWindow[] ToleranceWindows { get; private set; }
@@ -67,10 +73,34 @@ namespace SELDAVIK.MP85AToolkit
             mDevice = device;
         }
 
-        public float XRelativeToPositionOffset { get; set; }
-        public XRelStartDirections XRelativeToStartEdge { get; set; }
-        public XRelToPositions XRelativeToStartOrEndPosition { get; set; }
-        public YRelToToleranceWindow2 YRelativeToToleranceWindow2 { get; set; }
-        public float YTriggerLevel { get; set; }
+        public float XRelativeToPositionOffset
+        {
+            get { return mDevice.Read(ObjectTable.REL_X_POSITION_OFFSET); }
+            set { mDevice.Write(ObjectTable.REL_X_POSITION_OFFSET, value); }
+        }
+
+        public XRelStartDirections XRelativeToStartEdge
+        {
+            get { return (XRelStartDirections)mDevice.Read(ObjectTable.REL_X_START_EDGE); }
+            set { mDevice.Write(ObjectTable.REL_X_START_EDGE, (ushort)value); }
+        }
+
+        public XRelToPositions XRelativeToStartOrEndPosition
+        {
+            get { return (XRelToPositions)mDevice.Read(ObjectTable.REL_X_START_OR_END); }
+            set { mDevice.Write(ObjectTable.REL_X_START_OR_END, (ushort)value); }
+        }
+
+        public YRelToToleranceWindow2 YRelativeToToleranceWindow2
+        {
+            get { return (YRelToToleranceWindow2)mDevice.Read(ObjectTable.REL_Y_TO_WINDOW2); }
+            set { mDevice.Write(ObjectTable.REL_Y_TO_WINDOW2, (ushort)value); }
+        }
+
+        public float YTriggerLevel
+        {
+            get { return mDevice.Read(ObjectTable.REL_Y_TRIGGER_LEVEL); }
+            set { mDevice.Write(ObjectTable.REL_Y_TRIGGER_LEVEL, value); }
+        }
     }
 }

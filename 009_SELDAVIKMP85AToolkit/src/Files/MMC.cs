@@ -1,5 +1,7 @@
 using System;
+using System.Globalization;
 using System.IO;
+using SELDAVIK.Communication;
 using SELDAVIK.Communication.SDO;
 
 namespace SELDAVIK.MP85AToolkit
@@ -7,6 +9,7 @@ namespace SELDAVIK.MP85AToolkit
     /// <summary>The memory card of the device: a remote file system (paths like \MP85\BIN_PAR\MP85P001.BIN).</summary>
     public class MMC
     {
+        /// <summary>How many curve files the device keeps on the card (older ones are deleted); _Curve = no limit, until the card is full.</summary>
         public enum enNumberOfPermanentCurves : ushort
         {
             _Curve,
@@ -22,7 +25,6 @@ namespace SELDAVIK.MP85AToolkit
 
         internal static readonly DefinitionUInt16 SDO_STATE = new DefinitionUInt16(0x2510, 0, Access.ReadOnly);
         internal static readonly DefinitionUInt32 SDO_FREEMEMORY = new DefinitionUInt32(0x2511, 0, Access.ReadOnly);
-        internal static readonly DefinitionUInt16 SDO_RESTORE_XML = new DefinitionUInt16(0x21F5, 0, Access.WriteOnly);
 
         private readonly MP85 mDevice;
 
@@ -53,7 +55,11 @@ namespace SELDAVIK.MP85AToolkit
             set { mDevice.Write(ObjectTable.PERMANENT_CURVES, (ushort)value); }
         }
 
-        /// <summary>Bare names of a folder (path may end in a pattern such as *.*), including . and ..</summary>
+        /// <summary>
+        /// Bare names of a card folder (the path may end in a pattern such as *.*): "." and ".."
+        /// first, then folders and files, and an empty name as the last entry (the callers skip
+        /// the last entry or empty names). Names without a dot are folders.
+        /// </summary>
         public void ListDirectory(string path, out string[] entries)
         {
             string answer = mDevice.Conn.Request("LIST " + Uri.EscapeDataString(path)) ?? "";
@@ -65,15 +71,13 @@ namespace SELDAVIK.MP85AToolkit
         /// <summary>Copies a card file into the PC folder pcPath under the same name.</summary>
         public void GetFile(string pcPath, string mmcPath, object callback = null)
         {
-            byte[] data = Convert.FromBase64String(mDevice.Conn.Request("GET " + Uri.EscapeDataString(mmcPath)) ?? "");
-            string name = mmcPath.Substring(mmcPath.LastIndexOfAny(new char[] { '\\', '/' }) + 1);
-            File.WriteAllBytes(Path.Combine(pcPath, name), data);
+            File.WriteAllBytes(PCPath(pcPath, FileName(mmcPath)), ReadFile(mmcPath));
         }
 
         /// <summary>Copies a PC file into the card folder mmcDir under the same name.</summary>
         public void WriteFile(string mmcDir, string pcFile, object callback)
         {
-            string target = mmcDir.TrimEnd('\\') + "\\" + Path.GetFileName(pcFile);
+            string target = mmcDir.TrimEnd('\\', '/') + "\\" + FileName(pcFile);
             mDevice.Conn.Request("PUT " + Uri.EscapeDataString(target) + " " + Convert.ToBase64String(File.ReadAllBytes(pcFile)));
         }
 
@@ -82,25 +86,81 @@ namespace SELDAVIK.MP85AToolkit
             mDevice.Conn.Request("DEL " + Uri.EscapeDataString(mmcPath));
         }
 
-        /// <summary>Saves the active parameters as \MP85\BIN_PAR\MP85Pnnn.BIN.</summary>
+        /// <summary>The bytes of a card file.</summary>
+        internal byte[] ReadFile(string mmcPath)
+        {
+            return Convert.FromBase64String(mDevice.Conn.Request("GET " + Uri.EscapeDataString(mmcPath)) ?? "");
+        }
+
+        /// <summary>The name part of a card or PC path (either separator).</summary>
+        internal static string FileName(string path)
+        {
+            return path.Substring(path.LastIndexOfAny(new char[] { '\\', '/' }) + 1);
+        }
+
+        /// <summary>A file in a PC folder that may be written with backslashes and may end in a separator.</summary>
+        internal static string PCPath(string folder, string name)
+        {
+            if (folder.EndsWith("\\", StringComparison.Ordinal) || folder.EndsWith("/", StringComparison.Ordinal))
+                return folder + name;
+            return Path.Combine(folder, name);
+        }
+
+        /// <summary>Saves the active parameters as \\MP85\\BIN_PAR\\MP85Pnnn.BIN; false if the device refuses.</summary>
         public bool SaveParametersetBinary(short number)
         {
-            mDevice.Write(ObjectTable.CARD_SAVE_BINARY, (ushort)number);
-            return true;
+            try
+            {
+                mDevice.Write(ObjectTable.CARD_SAVE_BINARY, (ushort)number);
+                return true;
+            }
+            catch (SDOException ex)
+            {
+                Logger.WriteLogEntry(this, "Saving card parameter set " + number + " failed", Logger.LoggingType.Error, ex.Message);
+                return false;
+            }
         }
 
-        /// <summary>Makes \MP85\BIN_PAR\MP85Pnnn.BIN the active parameters.</summary>
+        /// <summary>Makes \\MP85\\BIN_PAR\\MP85Pnnn.BIN the active parameters; false if the device refuses (no such file).</summary>
         public bool RestoreParametersetBinary(short number)
         {
-            mDevice.Write(ObjectTable.CARD_RESTORE_BINARY, (ushort)number);
-            return true;
+            try
+            {
+                mDevice.Write(ObjectTable.CARD_RESTORE_BINARY, (ushort)number);
+                return true;
+            }
+            catch (SDOException ex)
+            {
+                Logger.WriteLogEntry(this, "Loading card parameter set " + number + " failed", Logger.LoggingType.Error, ex.Message);
+                return false;
+            }
         }
 
-        /// <summary>Makes the card's XML parameter file number the active parameters.</summary>
+        /// <summary>
+        /// Makes the card's XML parameter file \\MP85\\MP85_Pnn.XML the active parameters: the
+        /// file is read from the card and its parameters written to the device (a cut-down file
+        /// sets only the parameters it holds). False if the card has no such file.
+        /// </summary>
         public bool RestoreParametersetXML(short number)
         {
-            mDevice.Write(SDO_RESTORE_XML, (ushort)number);
-            return true;
+            string name = "MP85_P" + number.ToString("00", CultureInfo.InvariantCulture) + ".XML";
+            string folder = Path.Combine(Path.GetTempPath(), "MP85-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            try
+            {
+                GetFile(folder, "\\MP85\\" + name);
+                mDevice.RestoreFromXML(Path.Combine(folder, name));
+                return true;
+            }
+            catch (SDOException ex)
+            {
+                Logger.WriteLogEntry(this, "Loading card XML parameter set " + number + " failed", Logger.LoggingType.Error, ex.Message);
+                return false;
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
         }
     }
 }

@@ -50,6 +50,7 @@ namespace MP85A
             CycleSeconds = 3;
             for (int i = 0; i < 32; i++)
                 mFlash[i] = new Dictionary<int, object>();
+            SetEvaluationDefaults();
         }
 
         public IPAddress Address { get; private set; }
@@ -149,6 +150,7 @@ namespace MP85A
                 case 0x2510: return (long)3;
                 case 0x2511: return (long)CardFreeMemory();
                 case 0x2512: return (long)mLastFileDate;
+                case 0x2513: return TransferMemoryFree();
             }
             if (index == 0x2950 && sub == 2) return (long)mState;
             if (index == 0x2950 && sub == 28) return (long)mCurrentSet;
@@ -174,6 +176,8 @@ namespace MP85A
         private void WriteObject(int index, int sub, object value)
         {
             long n = value is string ? 0 : Convert.ToInt64(value, Inv);
+            if (EvaluationCommand(index, sub, value))
+                return;
             switch (index)
             {
                 case 0x21F0:
@@ -352,8 +356,9 @@ namespace MP85A
                 mCurveY = y;
                 mCycleStart = DateTime.Now;
                 mProcessNumber++;
-                mState = (ushort)(RUN | OK);
+                mState = (ushort)(RUN | Evaluate(x, y));
                 OnCycleEnd();
+                WriteProcessFiles();
             }
         }
 
