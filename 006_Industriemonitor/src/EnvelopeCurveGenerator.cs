@@ -247,7 +247,7 @@ namespace Industriemonitor
 
             {
                 // draw plot
-                for (i = 1; i < DataCurvePoints.Length - 1; i++)
+                for (i = 1; i < DataCurvePoints.Length; i++)
                 {
                     // which section is the pixel assigned with
                     int whichSection = Sections.Length - 1;
@@ -443,7 +443,7 @@ namespace Industriemonitor
                 p.StartCap = System.Drawing.Drawing2D.LineCap.Round;
 
                 // draw plot
-                for (i = 1; i < DataCurvePoints.Length-1; i++)
+                for (i = 1; i < DataCurvePoints.Length; i++)
                 {
                     // which section is the pixel assigned with
                     int whichSection = Sections.Length - 1;

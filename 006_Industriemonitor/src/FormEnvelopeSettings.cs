@@ -416,7 +416,7 @@ namespace Industriemonitor
         mDiagram.SetRangeX(scaleXmin, scaleXmax);
         mDiagram.SetRangeY(scaleYmin, scaleYmax);
         mDiagram.XAxisLabel = CurrDevice.ChannelX.Scaling.PhysicalUnit.ToString();
-        mDiagram.XAxisLabel = CurrDevice.ChannelY.Scaling.PhysicalUnit.ToString();
+        mDiagram.YAxisLabel = CurrDevice.ChannelY.Scaling.PhysicalUnit.ToString();
       }
       catch ( Exception e )
       {
@@ -523,8 +523,8 @@ namespace Industriemonitor
       int                   XMaxVal = 0;
       float                 MeasureMinVal = float.MaxValue;
       float                 MeasureMaxVal = float.MinValue;
-      float                 MinimumOfMaxVal = float.MinValue;
-      float                 MaximumOfMinVal = float.MaxValue; 
+      float                 MinimumOfMaxVal = float.MaxValue;
+      float                 MaximumOfMinVal = float.MinValue;
       float                 x;
       float                 y;
       float                 x0;

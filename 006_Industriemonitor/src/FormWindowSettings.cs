@@ -474,7 +474,7 @@ namespace Industriemonitor
         /// </summary>
         private void buttonOK_Click(object sender, EventArgs e)
         {
-            Settings.Default.NumEnvAreas = comboBoxNumAutoEvalWindows.Text;
+            Settings.Default.NumAutoWindows = comboBoxNumAutoEvalWindows.SelectedIndex.ToString();
             int i = comboDeltaY.SelectedIndex;
             Settings.Default.DeltaY = i.ToString();
             i = comboWinSideStepWidth.SelectedIndex;
@@ -924,8 +924,8 @@ namespace Industriemonitor
                 mDevice.Evaluation.ToleranceWindows[0].ExitSides = enSides.Right;
                 mDevice.Evaluation.ToleranceWindows[TolWindowCount - 1].EntrySides = enSides.Left;
                 mDevice.Evaluation.ToleranceWindows[TolWindowCount - 1].ExitSides = enSides.None;
-                SetToleranceWindows();
                 GetToleranceWindows();
+                SetToleranceWindows();
             }
             DrawAllToleranceWindows();
             DrawEvaluationWindows();
@@ -1612,7 +1612,7 @@ namespace Industriemonitor
             double y1;
 
             y = double.Parse(textBoxYPos.Text);
-            y1 = y + mRangeXDiff * 0.01f * float.Parse(comboWinSideStepWidth.Text, IFP.DecimalPoint);
+            y1 = y + mRangeYDiff * 0.01f * float.Parse(comboWinSideStepWidth.Text, IFP.DecimalPoint);
             textBoxYPos.Text = y1.ToString(FmtStr_Y);
             if (radioTopLeft.Checked)
             {
@@ -1641,7 +1641,7 @@ namespace Industriemonitor
             double y1;
 
             y = double.Parse(textBoxYPos.Text);
-            y1 = y - mRangeXDiff * 0.01f * float.Parse(comboWinSideStepWidth.Text, IFP.DecimalPoint);
+            y1 = y - mRangeYDiff * 0.01f * float.Parse(comboWinSideStepWidth.Text, IFP.DecimalPoint);
             textBoxYPos.Text = y1.ToString(FmtStr_Y);
             if (radioTopLeft.Checked)
             {
