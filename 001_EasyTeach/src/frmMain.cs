@@ -2237,7 +2237,8 @@ namespace EasyTeach
 
 
             // The demo licence overrides every block above: windows cannot be saved or loaded, and
-            // the report is off in all modes.
+            // the report is off in all modes (the tolerance band report too).
+            miTolBand_ShowReport.Enabled = Globals.CurrAppLicType != (int)Globals.TAppLicenceType.eAppLic_Demo;
             if (Globals.CurrAppLicType == (int)Globals.TAppLicenceType.eAppLic_Demo)
             {
                 miFenster_SaveFensterAs.Enabled = false;

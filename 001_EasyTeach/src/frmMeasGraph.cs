@@ -43,6 +43,11 @@ namespace EasyTeach
         private Rectangle mDragRect;
         private bool mDragging;
 
+        // Window edit mode: define by entry/exit (else by corner points); the entry point picked.
+        private bool mByEntryExit;
+        private bool mEntryPicked;
+        private PointF mEntryPoint;
+
         // Data range of the last drawing and the plot rectangle in pixels.
         private RectangleF mRange;
         private Rectangle mPlot;
@@ -63,6 +68,7 @@ namespace EasyTeach
             mChart.MouseDown += Chart_MouseDown;
             mChart.MouseMove += Chart_MouseMove;
             mChart.MouseUp += Chart_MouseUp;
+            mChart.MouseClick += Chart_MouseClick;
             mChart.Resize += (s, e) => mChart.Invalidate();
 
             this.Controls.Add(mChart);
@@ -219,7 +225,9 @@ namespace EasyTeach
             }
             if (Analysis.IsFensterMode)
             {
-                text += "  |  edit mode: click to place a window";
+                text += mByEntryExit
+                    ? "  |  edit mode (entry/exit): click the entry point, then the exit point" + (mEntryPicked ? " (entry set)" : "")
+                    : "  |  edit mode (corner points): drag from corner to corner, or click for a default window";
             }
             if (Globals.IsZoomMode)
             {
@@ -312,26 +320,20 @@ namespace EasyTeach
             {
                 return list;
             }
-            foreach (Analysis.MP85FensterTyp f in Analysis.arrMP85Fenster)
+            for (int i = 0; i < Analysis.arrMP85Fenster.Length; i++)
             {
-                if (f.aktiveFlag)
+                if (Analysis.arrMP85Fenster[i].aktiveFlag)
                 {
-                    list.Add(GetWindowRect(f));
+                    list.Add(ToRectF(Analysis.GetFensterRegion(i)));
+                    list.Add(ToRectF(Analysis.GetBewertungsFenster(i)));
                 }
             }
             return list;
         }
 
-        private static RectangleF GetWindowRect(Analysis.MP85FensterTyp f)
+        private static RectangleF ToRectF(RectangleD r)
         {
-            Analysis.CalcResultType r = f.CalcResult;
-            if (r.xMaxValue > r.xMinValue && r.yMaxValue > r.yMinValue)
-            {
-                return new RectangleF((float)r.xMinValue, (float)r.yMinValue, (float)(r.xMaxValue - r.xMinValue), (float)(r.yMaxValue - r.yMinValue));
-            }
-            double w = Analysis.MP85WindowSize.xDefSize > 0 ? Analysis.MP85WindowSize.xDefSize : 1;
-            double h = Analysis.MP85WindowSize.yDefSize > 0 ? Analysis.MP85WindowSize.yDefSize : 1;
-            return new RectangleF((float)(f.xValue - w / 2), (float)(f.yValue - h / 2), (float)w, (float)h);
+            return new RectangleF((float)r.X0, (float)r.Y0, (float)(r.X1 - r.X0), (float)(r.Y1 - r.Y0));
         }
 
         #region Drawing
@@ -339,7 +341,7 @@ namespace EasyTeach
         {
             try
             {
-                DrawChart(e.Graphics);
+                DrawChart(e.Graphics, mChart.Size);
             }
             catch (Exception ex)
             {
@@ -347,10 +349,25 @@ namespace EasyTeach
             }
         }
 
-        private void DrawChart(Graphics g)
+        /// <summary>
+        /// The chart as shown, drawn into a bitmap of the given size (for the report).
+        /// </summary>
+        public Bitmap GetChartBitmap(int width, int height)
+        {
+            Bitmap bmp = new Bitmap(width, height);
+            using (Graphics g = Graphics.FromImage(bmp))
+            {
+                DrawChart(g, new Size(width, height));
+            }
+            // The plot rectangle and range of the screen come back with the next paint.
+            mChart.Invalidate();
+            return bmp;
+        }
+
+        private void DrawChart(Graphics g, Size size)
         {
             g.Clear(Color.White);
-            mPlot = new Rectangle(70, 15, Math.Max(10, mChart.Width - 90), Math.Max(10, mChart.Height - 60));
+            mPlot = new Rectangle(70, 15, Math.Max(10, size.Width - 90), Math.Max(10, size.Height - 60));
             mRange = GetRange();
             if (mZoomStack.Count == 0 && Settings.Default.iScaleMode == (int)Analysis.eScaleMode.eScaleAutomatic)
             {
@@ -465,25 +482,69 @@ namespace EasyTeach
             }
         }
 
+        /// <summary>
+        /// Each active window: the area it was defined with (thin, dashed), the window the curves
+        /// are rated by (the statistics box; bold) with its entry side (green) and exit side
+        /// (red), and its number ("none" when no curve point lies in it).
+        /// </summary>
         private void DrawWindows(Graphics g)
         {
+            if (Analysis.AuswModus == (int)Analysis.MP85AuswModus.eModusToleranzband)
+            {
+                return;
+            }
+            using (Pen regionPen = new Pen(Color.SteelBlue, 1f))
             using (Pen pen = new Pen(Color.RoyalBlue, 2f))
+            using (Pen entryPen = new Pen(Color.Green, 3f))
+            using (Pen exitPen = new Pen(Color.Red, 3f))
             using (Font font = new Font(FontFamily.GenericSansSerif, 8f, FontStyle.Bold))
             {
-                foreach (Analysis.MP85FensterTyp f in Analysis.arrMP85Fenster)
+                regionPen.DashStyle = DashStyle.Dash;
+                for (int i = 0; i < Analysis.arrMP85Fenster.Length; i++)
                 {
-                    if (!f.aktiveFlag || Analysis.AuswModus == (int)Analysis.MP85AuswModus.eModusToleranzband)
+                    Analysis.MP85FensterTyp f = Analysis.arrMP85Fenster[i];
+                    if (!f.aktiveFlag)
                     {
                         continue;
                     }
-                    RectangleF r = GetWindowRect(f);
-                    PointF a = ToPixel(r.Left, r.Bottom);
-                    PointF b = ToPixel(r.Right, r.Top);
-                    RectangleF pr = RectangleF.FromLTRB(a.X, a.Y, b.X, b.Y);
+                    RectangleF reg = ToPixelRect(Analysis.GetFensterRegion(i));
+                    g.DrawRectangle(regionPen, reg.X, reg.Y, reg.Width, reg.Height);
+                    RectangleF pr = ToPixelRect(Analysis.GetBewertungsFenster(i));
                     g.DrawRectangle(pen, pr.X, pr.Y, pr.Width, pr.Height);
-                    g.DrawString((f.FensterNr + 1).ToString(), font, Brushes.RoyalBlue, pr.Right + 2, pr.Top - 2);
+                    int[] codes = { f.BewResult.InOutPointNr1, f.BewResult.InOutPointNr2, f.BewResult.InOutPointNr3, f.BewResult.InOutPointNr4 };
+                    for (int side = 0; side < 4; side++)
+                    {
+                        if ((codes[side] & Analysis.SideEntry) != 0)
+                        {
+                            DrawSide(g, entryPen, pr, side);
+                        }
+                        if ((codes[side] & Analysis.SideExit) != 0)
+                        {
+                            DrawSide(g, exitPen, pr, side);
+                        }
+                    }
+                    string label = (i + 1).ToString() + (Analysis.HasFensterStatistik(i) ? "" : " none");
+                    g.DrawString(label, font, Brushes.RoyalBlue, pr.Right + 2, pr.Top - 2);
                 }
             }
+        }
+
+        private static void DrawSide(Graphics g, Pen pen, RectangleF r, int side)
+        {
+            switch (side)
+            {
+                case 0: g.DrawLine(pen, r.Left, r.Top, r.Left, r.Bottom); break;
+                case 1: g.DrawLine(pen, r.Right, r.Top, r.Right, r.Bottom); break;
+                case 2: g.DrawLine(pen, r.Left, r.Bottom, r.Right, r.Bottom); break;
+                default: g.DrawLine(pen, r.Left, r.Top, r.Right, r.Top); break;
+            }
+        }
+
+        private RectangleF ToPixelRect(RectangleD r)
+        {
+            PointF a = ToPixel(r.X0, r.Y1);
+            PointF b = ToPixel(r.X1, r.Y0);
+            return RectangleF.FromLTRB(Math.Max(-1e5f, a.X), Math.Max(-1e5f, a.Y), Math.Min(1e5f, b.X), Math.Min(1e5f, b.Y));
         }
 
         private void DrawTolBand(Graphics g)
@@ -508,8 +569,15 @@ namespace EasyTeach
             {
                 return;
             }
+            List<PointF> outline = new List<PointF>(upper);
+            for (int i = lower.Count - 1; i >= 0; i--)
+            {
+                outline.Add(lower[i]);
+            }
+            using (Brush fill = new SolidBrush(Color.FromArgb(40, Color.DarkRed)))
             using (Pen pen = new Pen(Color.DarkRed, 1.5f))
             {
+                g.FillPolygon(fill, outline.ToArray());
                 g.DrawLines(pen, upper.ToArray());
                 g.DrawLines(pen, lower.ToArray());
             }
@@ -523,7 +591,7 @@ namespace EasyTeach
             {
                 return;
             }
-            if (Globals.IsZoomMode)
+            if (Globals.IsZoomMode || (Analysis.IsFensterMode && !mByEntryExit))
             {
                 mDragging = true;
                 mDragStart = e.Location;
@@ -531,7 +599,7 @@ namespace EasyTeach
             }
             else if (Analysis.IsFensterMode)
             {
-                PlaceWindow(ToData(e.Location));
+                PickEntryExit(ToData(e.Location));
             }
         }
 
@@ -553,19 +621,56 @@ namespace EasyTeach
                 return;
             }
             mDragging = false;
-            if (mDragRect.Width > 4 && mDragRect.Height > 4)
+            bool isRect = mDragRect.Width > 4 && mDragRect.Height > 4;
+            PointF a = ToData(new Point(mDragRect.Left, mDragRect.Bottom));
+            PointF b = ToData(new Point(mDragRect.Right, mDragRect.Top));
+            if (Globals.IsZoomMode)
             {
-                PointF a = ToData(new Point(mDragRect.Left, mDragRect.Bottom));
-                PointF b = ToData(new Point(mDragRect.Right, mDragRect.Top));
-                mZoomStack.Add(RectangleF.FromLTRB(a.X, a.Y, b.X, b.Y));
+                if (isRect)
+                {
+                    mZoomStack.Add(RectangleF.FromLTRB(a.X, a.Y, b.X, b.Y));
+                }
+            }
+            else if (isRect)
+            {
+                // Corner points: top left, top right, bottom right, bottom left.
+                PlaceWindow(Analysis.BewModusEckpunkte, new PointF(a.X, b.Y), new PointF(b.X, b.Y), new PointF(b.X, a.Y), new PointF(a.X, a.Y));
+            }
+            else
+            {
+                PointF p = ToData(mDragStart);
+                PlaceWindow(Analysis.BewModusEckpunkte, p, p, p, p);
             }
             UpdateForm();
         }
 
         /// <summary>
-        /// Places the first inactive window at the given point (manual type, default size).
+        /// Entry/exit definition: the first click sets the entry point, the second the exit point
+        /// and places the window between them.
         /// </summary>
-        private void PlaceWindow(PointF p)
+        private void PickEntryExit(PointF p)
+        {
+            if (!mEntryPicked)
+            {
+                mEntryPoint = p;
+                mEntryPicked = true;
+                UpdateForm();
+                return;
+            }
+            mEntryPicked = false;
+            if (Math.Abs(p.X - mEntryPoint.X) > 0)
+            {
+                PlaceWindow(Analysis.BewModusEinAustritt, mEntryPoint, p, p, mEntryPoint);
+            }
+            UpdateForm();
+        }
+
+        /// <summary>
+        /// Places the first inactive window (manual type). Corner points p1..p4 (top left, top
+        /// right, bottom right, bottom left; all equal for a default-size window at that point),
+        /// or for entry/exit p1 = entry and p2 = exit point. Its statistics follow at once.
+        /// </summary>
+        private void PlaceWindow(int modus, PointF p1, PointF p2, PointF p3, PointF p4)
         {
             for (int i = 0; i < Analysis.arrMP85Fenster.Length; i++)
             {
@@ -573,15 +678,50 @@ namespace EasyTeach
                 {
                     continue;
                 }
-                Analysis.arrMP85Fenster[i].aktiveFlag = true;
-                Analysis.arrMP85Fenster[i].xValue = Math.Round(p.X, 3);
-                Analysis.arrMP85Fenster[i].yValue = Math.Round(p.Y, 3);
-                Analysis.arrMP85Fenster[i].CalcResult = new Analysis.CalcResultType();
+                Analysis.MP85FensterTyp f = new Analysis.MP85FensterTyp();
+                f.FensterNr = i;
+                f.aktiveFlag = true;
+                f.Type = 1;
+                f.Xsigma = Analysis.arrMP85Fenster[i].Xsigma >= 1 ? Analysis.arrMP85Fenster[i].Xsigma : 1;
+                f.BewResult.Modus = modus;
+                f.BewResult.Point1 = Pt(p1);
+                f.BewResult.Point2 = Pt(p2);
+                f.BewResult.Point3 = Pt(p3);
+                f.BewResult.Point4 = Pt(p4);
+                f.xValue = Math.Round((p1.X + p3.X) / 2, 3);
+                f.yValue = Math.Round((p1.Y + p3.Y) / 2, 3);
+                Analysis.arrMP85Fenster[i] = f;
+                Analysis.CalcFensterStatistik();
                 Analysis.IsStatFensterSet = true;
                 Globals.UpdateForms((int)Globals.ExterneUPdateModus.eUpdateBewFensterData);
                 RaiseUpdateFrmMainMenu();
                 return;
             }
+        }
+
+        private static Analysis.PointType Pt(PointF p)
+        {
+            Analysis.PointType t = new Analysis.PointType();
+            t.xValue = Math.Round(p.X, 3);
+            t.yValue = Math.Round(p.Y, 3);
+            return t;
+        }
+
+        /// <summary>Right click in edit mode: how new windows are defined.</summary>
+        private void Chart_MouseClick(object sender, MouseEventArgs e)
+        {
+            if (e.Button != MouseButtons.Right || !Analysis.IsFensterMode)
+            {
+                return;
+            }
+            ContextMenuStrip menu = new ContextMenuStrip();
+            ToolStripMenuItem corners = new ToolStripMenuItem("Define windows by corner points", null, (s, a) => { mByEntryExit = false; mEntryPicked = false; UpdateForm(); });
+            corners.Checked = !mByEntryExit;
+            ToolStripMenuItem entryExit = new ToolStripMenuItem("Define windows by entry/exit", null, (s, a) => { mByEntryExit = true; mEntryPicked = false; UpdateForm(); });
+            entryExit.Checked = mByEntryExit;
+            menu.Items.Add(corners);
+            menu.Items.Add(entryExit);
+            menu.Show(mChart, e.Location);
         }
         #endregion
 
