@@ -204,15 +204,16 @@ namespace BelreVel
 
                 stapIndex++;
                 intvar = Properties.Settings.Default.DigitalOut1;
-                // Only ports 1 to 8 are taken. Any other stored value keeps the current port.
-                if (intvar > 0 && intvar < 9)
+                // Only ports 1 to 4 are taken, the ones the combo boxes list. Any other stored value
+                // keeps the current port.
+                if (intvar > 0 && intvar < 5)
                 {
                     generalSettings.Out1 = (cGeneralSettings.eDigitalOutPort)intvar;
                 }
 
                 stapIndex++;
                 intvar = Properties.Settings.Default.DigitalOut2;
-                if (intvar > 0 && intvar < 9)
+                if (intvar > 0 && intvar < 5)
                 {
                     generalSettings.Out2 = (cGeneralSettings.eDigitalOutPort)intvar;
                 }
@@ -828,8 +829,8 @@ namespace BelreVel
             cbDigiOut1.Items.Add(new cboItem(2, "OUT 2"));
             cbDigiOut1.Items.Add(new cboItem(3, "OUT 3"));
             cbDigiOut1.Items.Add(new cboItem(4, "OUT 4"));
-            // The list index is the port number - 1. OUT5 to OUT8 have no entry, so an index of 4
-            // or higher makes SelectedIndex throw ArgumentOutOfRangeException.
+            // The list index is the port number - 1. OUT5 to OUT8 have no entry, and
+            // ReadPropertiesSettings takes only ports 1 to 4.
             cbDigiOut1.SelectedIndex = (int)generalSettings.Out1 -1;
         }
         private void Fill_CbDigiOut2()
@@ -1350,11 +1351,11 @@ namespace BelreVel
             month = (UInt16)(((dos_date & 0x01E0) >> 5) & 0x0F);
             day = (UInt16)((dos_date & 0x001F) >> 0);
 
-            // Bits 15-11 are the hour and bits 10-5 the minute. The five low bits go to the
-            // seconds unchanged.
+            // Bits 15-11 are the hour and bits 10-5 the minute. The five low bits count
+            // two-second steps.
             hours = (UInt16)(((dos_time & 0xF800) >> 11) & 0x1F);
             minutes = (UInt16)(((dos_time & 0x07E0) >> 5) & 0x3F);
-            seconds = (UInt16)((dos_time & 0x001F) >> 0);
+            seconds = (UInt16)((dos_time & 0x001F) * 2);
 
             // A month or day field of 0, or any field outside the calendar range, makes this
             // constructor throw ArgumentOutOfRangeException. In BackupMmcFiles that ends the whole
@@ -1393,11 +1394,11 @@ namespace BelreVel
             {
                 foreach(SELDAVIK.MP85AToolkit.MP85 dev in DeviceList)
                 {
-                    // This loop only reads the start bit and does not clear it. While the bit
-                    // stays set, a new backup for that device begins on every tick. Negative
-                    // results (not connected, no valid port) count as no start.
+                    // The start bit is cleared when its backup starts, so one request gives one
+                    // backup. Negative results (not connected, no valid port) count as no start.
                     if (GetDigitalOut_BackupStartFlag(dev) > 0)
                     {
+                        SetDigitalOut_SPSBackupFlag(dev, enumDigitalOut_SetMode.ResetOutputBit);
                         RunMmcBackup_SPScontrolled(dev);
                         if (processErrCounter != 0)
                         {
@@ -1791,7 +1792,7 @@ namespace BelreVel
 
         /// <summary>
         /// Same read-modify-write as SetDigitalOut_BackupRunningFlag, but on the start bit chosen
-        /// by Out1. Only the test buttons call it.
+        /// by Out1. The test buttons and the PLC start in CheckForBackup call it.
         /// </summary>
         private void SetDigitalOut_SPSBackupFlag(SELDAVIK.MP85AToolkit.MP85 device, enumDigitalOut_SetMode setMode)
         {
