@@ -442,7 +442,7 @@ namespace Industriemonitor
             // 
             resources.ApplyResources(this.tableLayoutPanel2, "tableLayoutPanel2");
             this.tableLayoutPanel2.BackColor = System.Drawing.Color.Transparent;
-            this.tableLayoutPanel2.Controls.Add(this.cb_Switch5_x, 0, 5);
+            this.tableLayoutPanel2.Controls.Add(this.cb_Switch5_x, 1, 5);
             this.tableLayoutPanel2.Controls.Add(this.label5, 0, 1);
             this.tableLayoutPanel2.Controls.Add(this.label6, 0, 2);
             this.tableLayoutPanel2.Controls.Add(this.cb_Switch1_x, 1, 1);

@@ -192,10 +192,10 @@ namespace Industriemonitor
                     for (int j = 0; j < myCBs_X.Length; j++)
                     {
                         // This is a default shown before ReadSettings, and index 10 maps to code
-                        // 200. ReadSettings replaces it only where it finds the device code in the
-                        // table.
+                        // 200; the logic list has two entries, so its default is index 0 (135).
+                        // ReadSettings replaces them only where it finds the device code.
                         myCBs_X[j].SelectedIndex = 10;
-                        myCBs_Y[j].SelectedIndex = 10;
+                        myCBs_Y[j].SelectedIndex = 0;
                     }
 
                 }

@@ -166,7 +166,7 @@ namespace Industriemonitor
             // 
             resources.ApplyResources(this.tableLayoutPanel1, "tableLayoutPanel1");
             this.tableLayoutPanel1.BackColor = System.Drawing.Color.Transparent;
-            this.tableLayoutPanel1.Controls.Add(this.cbUseInResult_X, 0, 5);
+            this.tableLayoutPanel1.Controls.Add(this.cbUseInResult_X, 1, 5);
             this.tableLayoutPanel1.Controls.Add(this.label4, 0, 5);
             this.tableLayoutPanel1.Controls.Add(this.lblChannelYName, 3, 0);
             this.tableLayoutPanel1.Controls.Add(this.lblChannelXName, 1, 0);

@@ -35,6 +35,7 @@ namespace Industriemonitor
         private SELDAVIK.Common.Types.Point[] mToleranceBand;
         private SELDAVIK.Common.Types.Point[] EnvPts;
         private Control OriginalPanelParent;
+        private int OriginalPanelIndex;
 
         /// <summary>
         /// Dialog that edits the start, stop and end conditions of the current device's measuring
@@ -70,6 +71,7 @@ namespace Industriemonitor
             // OuterCurvePanel for as long as this dialog is open.
             InnerCurvePanel = this.FormMainPanel.userControlMULTIMonitor1.EasyMonitor.CurvePanel;
             OriginalPanelParent = InnerCurvePanel.Parent;
+            OriginalPanelIndex = OriginalPanelParent.Controls.GetChildIndex(InnerCurvePanel);
             InnerCurvePanel.Parent = OuterCurvePanel;
         }
 
@@ -940,6 +942,8 @@ namespace Industriemonitor
         private void FormStartStopConditions_FormClosing(object sender, FormClosingEventArgs e)
         {
             InnerCurvePanel.Parent = OriginalPanelParent;
+            // Back at its old place among its siblings, so that the docking lays it out as before.
+            OriginalPanelParent.Controls.SetChildIndex(InnerCurvePanel, OriginalPanelIndex);
         }
 
     }

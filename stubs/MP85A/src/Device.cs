@@ -352,6 +352,7 @@ namespace MP85A
                     x[i] = (float)(s + noise * (mRandom.NextDouble() - 0.5));
                     y[i] = (float)(force + 10 * noise * (mRandom.NextDouble() - 0.5));
                 }
+                Reduce(ref x, ref y, Dbl(0x2950, 23), Dbl(0x2950, 24));
                 mCurveX = x;
                 mCurveY = y;
                 mCycleStart = DateTime.Now;
@@ -360,6 +361,29 @@ namespace MP85A
                 OnCycleEnd();
                 WriteProcessFiles();
             }
+        }
+
+        /// <summary>
+        /// Data reduction (StepSizeX/Y, process object subs 23/24): a point is kept when a channel with
+        /// a step above 0 has changed by more than its step since the last kept point; no step keeps all.
+        /// </summary>
+        private static void Reduce(ref float[] x, ref float[] y, double stepX, double stepY)
+        {
+            if (stepX <= 0 && stepY <= 0)
+                return;
+            List<float> keptX = new List<float>();
+            List<float> keptY = new List<float>();
+            for (int i = 0; i < x.Length; i++)
+            {
+                int last = keptX.Count - 1;
+                if (last < 0 || (stepX > 0 && Math.Abs(x[i] - keptX[last]) > stepX) || (stepY > 0 && Math.Abs(y[i] - keptY[last]) > stepY))
+                {
+                    keptX.Add(x[i]);
+                    keptY.Add(y[i]);
+                }
+            }
+            x = keptX.ToArray();
+            y = keptY.ToArray();
         }
 
         /// <summary>Other files of the stand-in add their work at the end of a cycle (evaluation, files).</summary>
