@@ -311,7 +311,7 @@ namespace Industriemonitor
                     CurrDevice.ProcessFiles.MMC.GetFile(lPath, fullPath, null);
                     for (Int64 ProzessNumber2 = ProzessNumber; ProzessNumber2 > 0; ProzessNumber2--)
                     {
-                        tmpRMes85FileR = ProcessState.ToString("00") + ProzessNumber.ToString("000000") + ".R85";
+                        tmpRMes85FileR = ProcessState.ToString("00") + ProzessNumber2.ToString("000000") + ".R85";
                         if (FileIsInMMCMainfolder(tmpRMes85FileR))
                         {
                             if (!File.Exists(lPath + tmpRMes85FileR))
@@ -331,7 +331,7 @@ namespace Industriemonitor
                     for (Int64 ProzessNumber2 = ProzessNumber; ProzessNumber2 > 0; ProzessNumber2--)
                     {
                         tmpRMes85FileR =
-                            ProcessState.ToString("00") + ProzessNumber.ToString("000000") + ".R85";
+                            ProcessState.ToString("00") + ProzessNumber2.ToString("000000") + ".R85";
                         if (FileIsInMMCMainfolder(tmpRMes85FileR))
                         {
                             if (!File.Exists(lPath + tmpRMes85FileR))
@@ -680,6 +680,8 @@ namespace Industriemonitor
                     }
                     xcll = 0;
                     CurrDevice.ProcessFiles.MMC.ListDirectory(MPath, out mMMCFiles);
+                    // mMMCFiles is shared with FileIsInMMCFolder, which keys it by mMMCFolder.
+                    mMMCFolder = MPath;
                     this.mDisplayPath = MPath;
                     // The grid is first sized for every entry. Rows are filled from the top, and
                     // the unused tail is cut off once the loop ends.
@@ -817,6 +819,9 @@ namespace Industriemonitor
         /// </summary>
         private void dataGridViewFiles_CellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
         {
+            // Mono also raises CellValueNeeded for empty cells outside virtual mode (the card
+            // listing); only the virtual PC listing is served from the arrays.
+            if (!this.dataGridViewFiles.VirtualMode) return;
             int col = e.ColumnIndex;
             int row = e.RowIndex;
             if (mPath.Length > 0)
@@ -1265,8 +1270,8 @@ namespace Industriemonitor
                     // quadrangle collapses to a vertical line joining the band's first upper and
                     // lower points.
                     mDiagram.DrawQuadrangle(pTop, pTop, pBottom, pBottom, Color.LightBlue, "", enSides.LEFT, enSides.NONE);
-                    pTop = mUpperBand[mLowerBand.Length - 1];
-                    pBottom = mLowerBand[mLowerBand.Length - 1];
+                    pTop = mUpperBand[tolBandPointCnt / 2 - 1];
+                    pBottom = mLowerBand[tolBandPointCnt / 2 - 1];
                     mDiagram.DrawQuadrangle(pTop, pTop, pBottom, pBottom, Color.LightBlue, "", enSides.NONE, enSides.RIGHT);
                 }
                 else if (Evaluation == (ushort)EvaluationModes.CLOSEDTOLERANCEBAND)
