@@ -314,7 +314,7 @@ namespace Industriemonitor
             this.Controls.Add(this.panelHeader);
 
             this.Text = "Industriemonitor";
-            this.ClientSize = new Size(1024, 740);
+            this.ClientSize = new Size(1024, 800);
             this.StartPosition = FormStartPosition.CenterScreen;
             this.ResumeLayout(false);
         }

@@ -14,7 +14,7 @@ namespace SELDAVIK.TouchNavi
     {
         private const int WM_KEYDOWN = 0x0100;
         private const int WM_LBUTTONDOWN = 0x0201;
-        private const int EntryHeight = 36;
+        private const int EntryHeight = 28;
 
         private readonly List<Button> mEntries = new List<Button>();
         private readonly Label mLevelLabel = new Label();
