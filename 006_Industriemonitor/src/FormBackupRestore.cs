@@ -421,11 +421,12 @@ namespace Industriemonitor
             }
             catch (System.Exception ex)
             {
-                // Any failure leaves the remaining items uncopied. Only the lock and the timeout
-                // are reset here.
+                // Any failure leaves the remaining items uncopied. The lock, the timeout and the
+                // tab state are reset here.
                 locked = false;
                 this.Enabled = true;
                 TouchNavi.TimeoutInMs = LastTimeoutInMS;
+                SetControlsToCopyState(false);
             }
 
         }
@@ -468,6 +469,7 @@ namespace Industriemonitor
                 lbPCPath.Text = folderBrowserDialog1.SelectedPath;
                 Properties.Settings.Default.PCBackupDir = folderBrowserDialog1.SelectedPath;
                 Properties.Settings.Default.Save();
+                ConfigurationIO.BackupConfigurationFile();
                 ReadPC(lbPCPath.Text);
             }
         }
@@ -522,7 +524,7 @@ namespace Industriemonitor
                 for (int i = 0; i < PCDirInfo.Length; i++)
                 {
                     dataGridViewPCFiles.Rows[index].Cells[0].Value = global::Industriemonitor.Properties.Resources.Folder_Closed;
-                    dataGridViewPCFiles.Rows[index].Cells[1].Value = PCDirInfo[i].Substring(PCDirInfo[i].LastIndexOf('\\') + 1);
+                    dataGridViewPCFiles.Rows[index].Cells[1].Value = System.IO.Path.GetFileName(PCDirInfo[i]);
 
                     dataGridViewPCFiles.Rows[index].Tag = "dir";
                     index += 1;
@@ -531,7 +533,7 @@ namespace Industriemonitor
                 for (int i = 0; i < PCFilesInfo.Length; i++)
                 {
                     dataGridViewPCFiles.Rows[index].Cells[0].Value = global::Industriemonitor.Properties.Resources.pme_file;
-                    dataGridViewPCFiles.Rows[index].Cells[1].Value = PCFilesInfo[i].Substring(PCFilesInfo[i].LastIndexOf('\\') + 1);
+                    dataGridViewPCFiles.Rows[index].Cells[1].Value = System.IO.Path.GetFileName(PCFilesInfo[i]);
 
                     dataGridViewPCFiles.Rows[index].Tag = "file";
                     index += 1;
@@ -540,6 +542,7 @@ namespace Industriemonitor
                 System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
                 Properties.Settings.Default.PCBackupDir = PCPath;
                 Properties.Settings.Default.Save();
+                ConfigurationIO.BackupConfigurationFile();
                 SelectedPCIndexes.Clear();
 
                 foreach (DataGridViewRow row in this.dataGridViewPCFiles.SelectedRows)
@@ -582,7 +585,7 @@ namespace Industriemonitor
                 for (int i = 0; i < PCDirInfo.Length; i++)
                 {
                     dataGridViewPCFlashFiles.Rows[index].Cells[0].Value = global::Industriemonitor.Properties.Resources.Folder_Closed;
-                    dataGridViewPCFlashFiles.Rows[index].Cells[1].Value = PCDirInfo[i].Substring(PCDirInfo[i].LastIndexOf('\\') + 1);
+                    dataGridViewPCFlashFiles.Rows[index].Cells[1].Value = System.IO.Path.GetFileName(PCDirInfo[i]);
 
                     dataGridViewPCFlashFiles.Rows[index].Tag = "dir";
                     index += 1;
@@ -591,7 +594,7 @@ namespace Industriemonitor
                 for (int i = 0; i < PCFilesInfo.Length; i++)
                 {
                     dataGridViewPCFlashFiles.Rows[index].Cells[0].Value = global::Industriemonitor.Properties.Resources.pme_file;
-                    dataGridViewPCFlashFiles.Rows[index].Cells[1].Value = PCFilesInfo[i].Substring(PCFilesInfo[i].LastIndexOf('\\') + 1);
+                    dataGridViewPCFlashFiles.Rows[index].Cells[1].Value = System.IO.Path.GetFileName(PCFilesInfo[i]);
 
                     dataGridViewPCFlashFiles.Rows[index].Tag = "file";
                     index += 1;
@@ -600,6 +603,7 @@ namespace Industriemonitor
                 System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
                 Properties.Settings.Default.FlashBackupDir = PCPath;
                 Properties.Settings.Default.Save();
+                ConfigurationIO.BackupConfigurationFile();
                 SelectedPCIndexes.Clear();
 
                 foreach (DataGridViewRow row in this.dataGridViewPCFlashFiles.SelectedRows)
@@ -963,6 +967,7 @@ namespace Industriemonitor
                 locked = false;
                 this.Enabled = true;
                 TouchNavi.TimeoutInMs = LastTimeoutInMS;
+                SetControlsToCopyState(false);
             }
 
         }
@@ -1312,7 +1317,7 @@ namespace Industriemonitor
             this.dataGridViewFiles.RowHeadersVisible = false;
             dataGridViewCellStyle1.Font = new System.Drawing.Font("Verdana", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.dataGridViewFiles.RowsDefaultCellStyle = dataGridViewCellStyle1;
-            this.dataGridViewFiles.RowTemplate.Height = 28;
+            this.dataGridViewFiles.RowTemplate.Height = 34;
             this.dataGridViewFiles.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dataGridViewFiles.CellMouseUp += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dataGridViewFiles_CellMouseUp);
             this.dataGridViewFiles.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewFiles_CellDoubleClick);
@@ -1355,7 +1360,7 @@ namespace Industriemonitor
             this.dataGridViewPCFiles.RowHeadersVisible = false;
             dataGridViewCellStyle2.Font = new System.Drawing.Font("Verdana", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.dataGridViewPCFiles.RowsDefaultCellStyle = dataGridViewCellStyle2;
-            this.dataGridViewPCFiles.RowTemplate.Height = 28;
+            this.dataGridViewPCFiles.RowTemplate.Height = 34;
             this.dataGridViewPCFiles.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dataGridViewPCFiles.CellMouseUp += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dataGridViewPCFiles_CellMouseUp);
             this.dataGridViewPCFiles.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewPCFiles_CellDoubleClick);
@@ -1485,7 +1490,7 @@ namespace Industriemonitor
             this.dataGridViewFlashPS.RowHeadersVisible = false;
             dataGridViewCellStyle3.Font = new System.Drawing.Font("Verdana", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.dataGridViewFlashPS.RowsDefaultCellStyle = dataGridViewCellStyle3;
-            this.dataGridViewFlashPS.RowTemplate.Height = 28;
+            this.dataGridViewFlashPS.RowTemplate.Height = 34;
             this.dataGridViewFlashPS.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dataGridViewFlashPS.CellMouseUp += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dataGridViewFlashPS_CellMouseUp);
             this.dataGridViewFlashPS.CellMouseDown += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dataGridViewFlashPS_CellMouseDown);
@@ -1526,7 +1531,7 @@ namespace Industriemonitor
             this.dataGridViewPCFlashFiles.RowHeadersVisible = false;
             dataGridViewCellStyle4.Font = new System.Drawing.Font("Verdana", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.dataGridViewPCFlashFiles.RowsDefaultCellStyle = dataGridViewCellStyle4;
-            this.dataGridViewPCFlashFiles.RowTemplate.Height = 28;
+            this.dataGridViewPCFlashFiles.RowTemplate.Height = 34;
             this.dataGridViewPCFlashFiles.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dataGridViewPCFlashFiles.CellMouseUp += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dataGridViewPCFlashFiles_CellMouseUp);
             // 

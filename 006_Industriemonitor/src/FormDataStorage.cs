@@ -58,12 +58,12 @@ namespace Industriemonitor
                 if(this.DeviceVersion > 2.22)
                 {
                     // Keeps the text of the designer's second entry and rebuilds the list as three
-                    // entries, with that text at index 2. The index mappings in the switch below
-                    // and in buttonOK_Click depend on this order.
+                    // entries, with that text at index 2: 10000, 20000, curve, the values that the
+                    // switch below and buttonOK_Click map the indexes to.
                     string tmp = cbCurvesOnMMC.Items[1].ToString();
                     cbCurvesOnMMC.Items.Clear();
-                    cbCurvesOnMMC.Items.Add("1000");
                     cbCurvesOnMMC.Items.Add("10000");
+                    cbCurvesOnMMC.Items.Add("20000");
                     cbCurvesOnMMC.Items.Add(tmp);
                 }
             }

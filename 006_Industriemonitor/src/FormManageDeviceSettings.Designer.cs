@@ -749,7 +749,7 @@ namespace Industriemonitor
             this.dataGridViewPCFiles.RowHeadersVisible = false;
             dataGridViewCellStyle1.Font = new System.Drawing.Font("Verdana", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.dataGridViewPCFiles.RowsDefaultCellStyle = dataGridViewCellStyle1;
-            this.dataGridViewPCFiles.RowTemplate.Height = 28;
+            this.dataGridViewPCFiles.RowTemplate.Height = 34;
             this.dataGridViewPCFiles.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dataGridViewPCFiles.CellMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dataGridViewPCFiles_CellMouseClick);
             this.dataGridViewPCFiles.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewPCFiles_CellDoubleClick);

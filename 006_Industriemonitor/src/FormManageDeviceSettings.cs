@@ -323,7 +323,7 @@ namespace Industriemonitor
             int i2 = 0;
             // Start time for the countdown: remaining = start + estimate - now.
             DateTime timeToStopWaiting = DateTime.Now;
-            foreach (int i in clbParamSettings.CheckedIndices)
+            foreach (int i in new System.Collections.ArrayList(clbParamSettings.CheckedIndices))
             {
                 // Wait hourglass
                 Cursor.Current = Cursors.WaitCursor;
@@ -548,7 +548,7 @@ namespace Industriemonitor
             Cursor.Current = Cursors.WaitCursor;
             FormMainPanel.userControlMULTIMonitor1.ShowAnimation(true);
 
-            foreach (int i in clbParamSettings.CheckedIndices)
+            foreach (int i in new System.Collections.ArrayList(clbParamSettings.CheckedIndices))
             {
                 // The local entry is cleared before the file is deleted. If deletion fails, the
                 // message is shown and the loop continues with the next slot.
@@ -689,6 +689,7 @@ namespace Industriemonitor
                 // stored one no longer exists.
                 Properties.Settings.Default.PCBackupDirForPS = Application.CommonAppDataPath;
                 Properties.Settings.Default.Save();
+                ConfigurationIO.BackupConfigurationFile();
             }
             else
             {
@@ -696,6 +697,7 @@ namespace Industriemonitor
                 {
                     Properties.Settings.Default.PCBackupDirForPS = Application.CommonAppDataPath;
                     Properties.Settings.Default.Save();
+                    ConfigurationIO.BackupConfigurationFile();
                 }
             }
 
@@ -746,6 +748,7 @@ namespace Industriemonitor
 
                 Properties.Settings.Default.PCBackupDirForPS = folderBrowserDialog1.SelectedPath;
                 Properties.Settings.Default.Save();
+                ConfigurationIO.BackupConfigurationFile();
 
                 ReadPC(lbPCPath.Text, cbFiletypes.SelectedItem.ToString());
             }
@@ -754,8 +757,7 @@ namespace Industriemonitor
         /// <summary>
         /// Fills the grid with an optional ".." row, then folders, then files matching Filter.
         /// Returns the number of rows filled. On any exception it returns 0 and leaves the grid
-        /// empty, because RowCount was cleared first. Also stores the path in PCBackupDir, a
-        /// setting separate from PCBackupDirForPS.
+        /// empty, because RowCount was cleared first. Also stores the path in PCBackupDirForPS.
         /// </summary>
         private int ReadPC(string PCPath, string Filter)
         {
@@ -799,14 +801,14 @@ namespace Industriemonitor
                     dataGridViewPCFiles.Rows[i].Cells[0].Value = Resources.Folder_Closed;
                     // Keeps the part after the last backslash. For example "C:\Data\Sets" gives
                     // "Sets".
-                    dataGridViewPCFiles.Rows[i].Cells[1].Value = Dirs[j].Substring(Dirs[j].LastIndexOf('\\') + 1, Dirs[j].Length - Dirs[j].LastIndexOf('\\') - 1);
+                    dataGridViewPCFiles.Rows[i].Cells[1].Value = Path.GetFileName(Dirs[j]);
                     dataGridViewPCFiles.Rows[i].Tag = "dir";
                     i++;
                 }
                 for (int j = 0; j < Files.Length; j++)
                 {
                     dataGridViewPCFiles.Rows[i].Cells[0].Value = Resources.pme_file;
-                    dataGridViewPCFiles.Rows[i].Cells[1].Value = Files[j].Substring(Files[j].LastIndexOf('\\') + 1, Files[j].Length - Files[j].LastIndexOf('\\') - 1);
+                    dataGridViewPCFiles.Rows[i].Cells[1].Value = Path.GetFileName(Files[j]);
                     dataGridViewPCFiles.Rows[i].Tag = "file";
                     i++;
                 }
@@ -815,8 +817,9 @@ namespace Industriemonitor
                 Cursor.Current = Cursors.Default;
                 FormMainPanel.userControlMULTIMonitor1.ShowAnimation(false);
                 // Save PC backup directory
-                Properties.Settings.Default.PCBackupDir = PCPath;
+                Properties.Settings.Default.PCBackupDirForPS = PCPath;
                 Properties.Settings.Default.Save();
+                ConfigurationIO.BackupConfigurationFile();
 
                 return i;
             }

@@ -249,7 +249,7 @@ namespace Industriemonitor
             ObeyIntermediateStatus = false;
             // CheckedIndices also contains Indeterminate rows. Setting them to Checked below
             // clears the unsaved marker without changing which rows are in the collection.
-            foreach (int i in clbParamSettings.CheckedIndices)
+            foreach (int i in new System.Collections.ArrayList(clbParamSettings.CheckedIndices))
             {
                 clbParamSettings.SelectedIndex = i;
                 clbParamSettings.Refresh();
@@ -369,7 +369,7 @@ namespace Industriemonitor
             buttonOK.Enabled = false;
             Cursor.Current = Cursors.WaitCursor;
             ObeyIntermediateStatus = false;
-            foreach (int i in clbParamSettings.CheckedIndices)
+            foreach (int i in new System.Collections.ArrayList(clbParamSettings.CheckedIndices))
             {
                 if (long.TryParse(pm.ParamSetInfos[i].FittingNumber, out itemp))
                 {
@@ -595,7 +595,7 @@ namespace Industriemonitor
 
         private void btnAssignLabesToSelectedPS_Click(object sender, EventArgs e)
         {
-            foreach (int i in clbParamSettings.CheckedIndices)
+            foreach (int i in new System.Collections.ArrayList(clbParamSettings.CheckedIndices))
             {
                 Cursor.Current = Cursors.WaitCursor;
                 // Keeps SelectedIndexChanged from loading each row's own values into the text
@@ -664,7 +664,7 @@ namespace Industriemonitor
             int start;
             if (!int.TryParse(pm.ParamSetInfos[clbParamSettings.SelectedIndices[0]].FittingNumber, out start)) return;
             int cnt = 0;
-            foreach (int i in clbParamSettings.CheckedIndices)
+            foreach (int i in new System.Collections.ArrayList(clbParamSettings.CheckedIndices))
             {
                 clbParamSettings.SelectedIndex = i;
                 pm.ParamSetInfos[i].FittingNumber = (start + cnt).ToString();

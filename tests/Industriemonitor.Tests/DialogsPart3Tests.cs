@@ -1,0 +1,389 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Net;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Industriemonitor;
+using SELDAVIK.Communication;
+using SELDAVIK.MP85AToolkit;
+using Xunit;
+
+namespace Industriemonitor.Tests
+{
+    /// <summary>
+    /// Data storage, backup/restore, parameter sets and fitting points driven through the dialogs'
+    /// own handlers against an in-process stand-in (127.0.0.82, cycles only when a test asks).
+    /// Parsets.inf goes to the test's own XDG_CONFIG_HOME (Mono's ApplicationData).
+    /// </summary>
+    public class DialogsPart3Tests : IDisposable
+    {
+        private const string Address = "127.0.0.82";
+        private readonly string mRoot = Path.Combine(Path.GetTempPath(), "s13_" + Guid.NewGuid().ToString("N"));
+        private readonly string mCard;
+        private readonly string mPC;
+        private readonly string mOldConfigHome;
+        // The dialogs save the settings and back them up: both files are put back afterwards.
+        private readonly string[] mConfigFiles = new string[]
+        {
+            Properties.UserConfigSettingsProvider.UserConfigPath,
+            Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "SELDAVIK"), "user.config")
+        };
+        private readonly byte[][] mSavedConfigs = new byte[2][];
+        private readonly MP85A.Device mDevice;
+        private readonly MP85A.Server mServer;
+        private readonly FormMain mForm;
+        private readonly System.Windows.Forms.Timer mConfirm = new System.Windows.Forms.Timer();
+
+        public DialogsPart3Tests()
+        {
+            for (int i = 0; i < mConfigFiles.Length; i++)
+            {
+                mSavedConfigs[i] = File.Exists(mConfigFiles[i]) ? File.ReadAllBytes(mConfigFiles[i]) : null;
+            }
+            mCard = Path.Combine(mRoot, "card");
+            mPC = Path.Combine(mRoot, "pc");
+            Directory.CreateDirectory(mPC);
+            mOldConfigHome = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+            Directory.CreateDirectory(Path.Combine(mRoot, "config"));
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(mRoot, "config"));
+
+            mDevice = new MP85A.Device(IPAddress.Parse(Address), 5088, mCard);
+            mDevice.CycleSeconds = 3600;
+            mServer = new MP85A.Server(mDevice, SDOOverIP.DefaultPort);
+            mServer.Start();
+            mDevice.Cycle();
+
+            Properties.Settings.Default.LogfileName = Path.Combine(mRoot, "log.txt");
+            Properties.Settings.Default.PCBackupDir = mPC;
+            Properties.Settings.Default.FlashBackupDir = mPC;
+            Properties.Settings.Default.PCBackupDirForPS = mPC;
+            mForm = new FormMain();
+            mForm.userControlMULTIMonitor1.SetDevices(new[] { Address });
+            for (int i = 0; i < 100 && !mForm.userControlMULTIMonitor1.CurrentDevice.IsConnected; i++)
+            {
+                Thread.Sleep(50);
+            }
+
+            // Answers every question box of the dialogs with OK.
+            mConfirm.Interval = 100;
+            mConfirm.Tick += delegate
+            {
+                foreach (Form f in new System.Collections.ArrayList(Application.OpenForms))
+                {
+                    if (f is FormQuestionDialog && f.Visible)
+                    {
+                        f.DialogResult = DialogResult.OK;
+                    }
+                }
+            };
+            mConfirm.Start();
+        }
+
+        public void Dispose()
+        {
+            mConfirm.Dispose();
+            mForm.userControlMULTIMonitor1.SetDevices(new string[0]);
+            mForm.Dispose();
+            mServer.Stop();
+            Logger.EndLogging();
+            Properties.Settings.Default.Reload();
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", mOldConfigHome);
+            for (int i = 0; i < mConfigFiles.Length; i++)
+            {
+                if (mSavedConfigs[i] != null)
+                {
+                    File.WriteAllBytes(mConfigFiles[i], mSavedConfigs[i]);
+                }
+                else if (File.Exists(mConfigFiles[i]))
+                {
+                    File.Delete(mConfigFiles[i]);
+                }
+            }
+            try
+            {
+                Directory.Delete(mRoot, true);
+            }
+            catch (IOException)
+            {
+            }
+        }
+
+        private static object Call(object target, string method, params object[] args)
+        {
+            return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
+        }
+
+        private static T Field<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
+        }
+
+        private string Read(int index, int sub, string type)
+        {
+            string answer = mDevice.Handle(string.Format(CultureInfo.InvariantCulture, "R {0} {1} {2}", index, sub, type));
+            Assert.StartsWith("OK ", answer);
+            return answer.Substring(3);
+        }
+
+        private string CardFile(string path)
+        {
+            return mDevice.CardPath(path);
+        }
+
+        private static void Pick(ComboBox combo, string text)
+        {
+            combo.SelectedIndex = combo.Items.IndexOf(text);
+            Assert.True(combo.SelectedIndex >= 0, text);
+        }
+
+        private static int Row(DataGridView grid, string name)
+        {
+            for (int i = 0; i < grid.RowCount; i++)
+            {
+                if ((string)grid.Rows[i].Cells[1].Value == name)
+                {
+                    return i;
+                }
+            }
+            throw new Xunit.Sdk.XunitException("no row " + name);
+        }
+
+        private static bool WaitFor(Func<bool> done)
+        {
+            for (int i = 0; i < 100 && !done(); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+            return done();
+        }
+
+        [Fact]
+        public void DataStorage_PCFolderWithPartID_NextCycleFilesArriveThere()
+        {
+            string target = Path.Combine(mRoot, "store");
+            using (FormDataStorage dialog = new FormDataStorage(mForm))
+            {
+                Field<ComboBox>(dialog, "cbStorageTarget").SelectedIndex = 1;
+                Field<TextBox>(dialog, "tbTargetDir").Text = target;
+                Field<ComboBox>(dialog, "cbSaveCurvesMode").SelectedIndex = 1;
+                Field<TextBox>(dialog, "tbWorkpieceID").Text = "P4711";
+                Call(dialog, "buttonOK_Click", null, EventArgs.Empty);
+            }
+            Assert.Equal("1", Read(0x2504, 0, "U16"));
+            Assert.Equal("1", Read(0x2501, 0, "U16"));
+            mDevice.Cycle();
+            Assert.True(WaitFor(() => Directory.GetFiles(target, "*.C85").Length > 0));
+            Assert.Contains("WorkpieceID=P4711", File.ReadAllText(Directory.GetFiles(target, "*.C85")[0]));
+        }
+
+        [Fact]
+        public void DataStorage_CurvesOnCard_TheChosenCountIsWritten()
+        {
+            using (FormDataStorage dialog = new FormDataStorage(mForm))
+            {
+                Field<ComboBox>(dialog, "cbStorageTarget").SelectedIndex = 0;
+                Pick(Field<ComboBox>(dialog, "cbCurvesOnMMC"), "10000");
+                Call(dialog, "buttonOK_Click", null, EventArgs.Empty);
+            }
+            Assert.Equal(((int)MMC.enNumberOfPermanentCurves._10000).ToString(), Read(0x2506, 0, "U16"));
+            using (FormDataStorage dialog = new FormDataStorage(mForm))
+            {
+                Assert.Equal("10000", Field<ComboBox>(dialog, "cbCurvesOnMMC").Text);
+            }
+        }
+
+        [Fact]
+        public void BackupRestore_CopiesCardFileToPCAndPCFileToCard()
+        {
+            File.WriteAllText(Path.Combine(mPC, "NOTE.TXT"), "note");
+            using (FormBackupRestore dialog = new FormBackupRestore(mForm))
+            {
+                DataGridView card = Field<DataGridView>(dialog, "dataGridViewFiles");
+                string result = Path.GetFileName(Directory.GetFiles(Path.Combine(mCard, Address, "MP85"), "*.R85")[0]);
+                Field<System.Collections.Generic.List<int>>(dialog, "SelectedIndexes").Add(Row(card, result));
+                Call(dialog, "btnCopyToPC_Click", null, EventArgs.Empty);
+                Assert.True(File.Exists(Path.Combine(mPC, result)));
+
+                DataGridView pc = Field<DataGridView>(dialog, "dataGridViewPCFiles");
+                Field<System.Collections.Generic.List<int>>(dialog, "SelectedPCIndexes").Add(Row(pc, "NOTE.TXT"));
+                Call(dialog, "btnCopyToMMC_Click", null, EventArgs.Empty);
+                Assert.Equal("note", File.ReadAllText(CardFile(@"\MP85\NOTE.TXT")));
+            }
+        }
+
+        [Fact]
+        public void BackupRestore_FailedCopy_LeavesTheTabsUsable()
+        {
+            using (FormBackupRestore dialog = new FormBackupRestore(mForm))
+            {
+                string result = Directory.GetFiles(Path.Combine(mCard, Address, "MP85"), "*.R85")[0];
+                Field<System.Collections.Generic.List<int>>(dialog, "SelectedIndexes").Add(Row(Field<DataGridView>(dialog, "dataGridViewFiles"), Path.GetFileName(result)));
+                File.Delete(result);
+                Call(dialog, "btnCopyToPC_Click", null, EventArgs.Empty);
+                Assert.True(Field<Control>(dialog, "tabControl2").Enabled);
+            }
+        }
+
+        [Fact]
+        public void BackupRestore_FlashSetBackedUpAndRestored_RestoreListsOnlySetsWithFiles()
+        {
+            using (FormBackupRestore dialog = new FormBackupRestore(mForm))
+            {
+                DataGridView sets = Field<DataGridView>(dialog, "dataGridViewFlashPS");
+                Call(dialog, "radioRestore_Click", null, EventArgs.Empty);
+                Assert.Equal(0, sets.RowCount);
+
+                Call(dialog, "radioBackup_Click", null, EventArgs.Empty);
+                sets.ClearSelection();
+                sets.Rows[1].Selected = true;
+                Call(dialog, "btnCopyFlashToPC_Click", null, EventArgs.Empty);
+                string file = Path.Combine(mPC, "082_02.xml");
+                Assert.True(File.Exists(file));
+
+                File.WriteAllText(file, File.ReadAllText(file).Replace("<PartID />", "<PartID>RESTORED</PartID>"));
+                Call(dialog, "radioRestore_Click", null, EventArgs.Empty);
+                Assert.Equal(1, sets.RowCount);
+                Assert.Equal("2", sets.Rows[0].Cells[0].Value);
+                sets.Rows[0].Selected = true;
+                Call(dialog, "btnCopyToFlash_Click", null, EventArgs.Empty);
+            }
+            mForm.userControlMULTIMonitor1.CurrentDevice.RestoreParameterSet(2);
+            Assert.Equal("RESTORED", Read(0x2950, 25, "S"));
+        }
+
+        [Fact]
+        public void ParameterSets_CardSlotNamedSavedLoadedAndDeleted_ParsetsInfFollows()
+        {
+            string slot = CardFile(@"\MP85\BIN_PAR\MP85P005.BIN");
+            string pcList = Path.Combine(mRoot, "config", "Parsets.inf");
+            using (FormManageDeviceSettings dialog = new FormManageDeviceSettings(mForm, "Parameter sets", ""))
+            {
+                Call(dialog, "FormManageDeviceSettings_Load", null, EventArgs.Empty);
+                CheckedListBox list = Field<CheckedListBox>(dialog, "clbParamSettings");
+                mForm.userControlMULTIMonitor1.CurrentDevice.Process.PartID = "SLOT5";
+                list.SetItemChecked(4, true);
+                Field<TextBox>(dialog, "tbParamsetName").Text = "PressA";
+                Call(dialog, "btnAssignNameToSelectedParamSettings_Click", null, EventArgs.Empty);
+                Assert.True(File.Exists(slot));
+                Assert.Equal("005,PressA,,", File.ReadAllLines(CardFile(@"\MP85\Parsets.inf"))[4]);
+                Assert.Equal("005,PressA,,", File.ReadAllLines(pcList)[4]);
+
+                mForm.userControlMULTIMonitor1.CurrentDevice.Process.PartID = "OTHER";
+                // Mono's CheckedListBox drops the check of an item whose text is replaced.
+                list.SetItemChecked(4, true);
+                Call(dialog, "btnLoadSelectedSettings_Click", null, EventArgs.Empty);
+                Assert.Equal("SLOT5", Read(0x2950, 25, "S"));
+
+                Call(dialog, "btnDeleteSelectedParamSettings_Click", null, EventArgs.Empty);
+                Assert.False(File.Exists(slot));
+                Assert.Equal("005,,,", File.ReadAllLines(CardFile(@"\MP85\Parsets.inf"))[4]);
+            }
+        }
+
+        [Fact]
+        public void ParameterSets_FlashSetByNumberWithName_AndPCFilesSavedAndLoadedBack()
+        {
+            using (FormManageDeviceSettings dialog = new FormManageDeviceSettings(mForm, "Parameter sets", ""))
+            {
+                Call(dialog, "FormManageDeviceSettings_Load", null, EventArgs.Empty);
+                Field<ComboBox>(dialog, "cbPSToSaveToFlash").SelectedIndex = 6;
+                Field<TextBox>(dialog, "tbLastSavedPSNameToFlash").Text = "Flash7";
+                Call(dialog, "btnSavePSToFlash_Click", null, EventArgs.Empty);
+                Field<ComboBox>(dialog, "cbPSToLoadFromFlash").SelectedIndex = 0;
+                Call(dialog, "btnLoadPSFromFlash_Click", null, EventArgs.Empty);
+                Field<ComboBox>(dialog, "cbPSToLoadFromFlash").SelectedIndex = 7;
+                Call(dialog, "btnLoadPSFromFlash_Click", null, EventArgs.Empty);
+                Assert.Equal("Flash7", Field<Control>(dialog, "lblLastLoadedPSFromFlash").Text);
+
+                foreach (string kind in new[] { "xml", "bin" })
+                {
+                    mForm.userControlMULTIMonitor1.CurrentDevice.CurrentParametersetName = "PC-" + kind;
+                    Field<RadioButton>(dialog, "rbtnBinaryFormatted").Checked = kind == "bin";
+                    Field<RadioButton>(dialog, "rbtnXMLformatted").Checked = kind == "xml";
+                    Field<TextBox>(dialog, "tbSetFilename").Text = "set";
+                    Call(dialog, "btnSavePSToPC_Click", null, EventArgs.Empty);
+                    Assert.True(File.Exists(Path.Combine(mPC, "set." + kind)));
+                    mForm.userControlMULTIMonitor1.CurrentDevice.CurrentParametersetName = "changed";
+                    Field<Control>(dialog, "lblSelectedFileFromPC").Text = "set." + kind;
+                    Call(dialog, "btnLoadPSFromPC_Click", null, EventArgs.Empty);
+                    Assert.Equal("PC-" + kind, Field<Control>(dialog, "tbLastLoadedPSNameFromPC").Text);
+                }
+            }
+            // The parameter-set dialog's folder is its own setting, not the backup dialog's.
+            Assert.Equal(mPC, Properties.Settings.Default.PCBackupDirForPS);
+            Assert.Equal(mPC, Properties.Settings.Default.PCBackupDir);
+        }
+
+        [Fact]
+        public void ParameterSets_ReadOnlyPermissions_HideEveryWritingControl()
+        {
+            using (FormManageDeviceSettings dialog = new FormManageDeviceSettings(mForm, "Load parameter set", "RRR"))
+            {
+                dialog.Show();
+                Assert.False(Field<Control>(dialog, "btnAssignNameToSelectedParamSettings").Visible);
+                Assert.False(Field<Control>(dialog, "btnDeleteSelectedParamSettings").Visible);
+                Assert.False(Field<Control>(dialog, "gbSavePS").Visible);
+                Assert.False(Field<Control>(dialog, "gbSaveToPC").Visible);
+                Assert.True(Field<Control>(dialog, "btnLoadSelectedSettings").Visible);
+                dialog.Close();
+            }
+        }
+
+        private FormManageFittingPoints FittingPointsWithNamedSets()
+        {
+            ClsParamSetManager pm = new ClsParamSetManager(mForm.userControlMULTIMonitor1.CurrentDeviceWorker);
+            pm.ParamSetInfos[0].ParamSetName = "PressA";
+            pm.ParamSetInfos[1].ParamSetName = "PressB";
+            pm.WriteParamSettingsToPC();
+            pm.WriteParamSettingsToMMC();
+            mForm.userControlMULTIMonitor1.CurrentDevice.ProcessFiles.MMC.SaveParametersetBinary(1);
+            mForm.userControlMULTIMonitor1.CurrentDevice.ProcessFiles.MMC.SaveParametersetBinary(2);
+            return new FormManageFittingPoints(mForm);
+        }
+
+        [Fact]
+        public void FittingPoints_SavedByNumber_LoadedByNumber_AndDeleted()
+        {
+            using (FormManageFittingPoints dialog = FittingPointsWithNamedSets())
+            {
+                ClsParamSetManager pm = Field<ClsParamSetManager>(dialog, "pm");
+                CheckedListBox list = Field<CheckedListBox>(dialog, "clbParamSettings");
+                pm.ParamSetInfos[0].FittingNumber = "4711";
+                pm.ParamSetInfos[0].FittingName = "Joint";
+                list.SetItemChecked(0, true);
+                Call(dialog, "btnSaveCurrentFPInSelectedParametersets_Click", null, EventArgs.Empty);
+                Assert.Equal("001,PressA,4711,Joint", File.ReadAllLines(CardFile(@"\MP85\Parsets.inf"))[0]);
+
+                list.SelectedIndex = 0;
+                Call(dialog, "btnLoadSelectedSettings_Click", null, EventArgs.Empty);
+                Assert.Equal("4711", Read(0x21FC, 2, "U32"));
+                list.SetItemChecked(0, true);
+
+                string joinFile = CardFile(@"\MP85\JOIN_PAR\00004711.BIN");
+                Directory.CreateDirectory(Path.GetDirectoryName(joinFile));
+                File.WriteAllText(joinFile, "");
+                Call(dialog, "btnDeleteSelectedParamSettings_Click", null, EventArgs.Empty);
+                Assert.False(File.Exists(joinFile));
+                Assert.Equal("001,PressA,,", File.ReadAllLines(CardFile(@"\MP85\Parsets.inf"))[0]);
+            }
+        }
+
+        [Fact]
+        public void FittingPoints_DuplicateNumber_IsRefused()
+        {
+            using (FormManageFittingPoints dialog = FittingPointsWithNamedSets())
+            {
+                ClsParamSetManager pm = Field<ClsParamSetManager>(dialog, "pm");
+                pm.ParamSetInfos[0].FittingNumber = "12";
+                pm.ParamSetInfos[1].FittingNumber = "12";
+                Field<CheckedListBox>(dialog, "clbParamSettings").SetItemChecked(0, true);
+                Call(dialog, "btnSaveCurrentFPInSelectedParametersets_Click", null, EventArgs.Empty);
+                Assert.False(File.Exists(CardFile(@"\MP85\MP85_P01.XML")));
+                Assert.Equal("001,PressA,,", File.ReadAllLines(CardFile(@"\MP85\Parsets.inf"))[0]);
+            }
+        }
+    }
+}
