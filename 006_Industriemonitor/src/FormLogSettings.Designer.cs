@@ -56,11 +56,11 @@ namespace Industriemonitor
             this.tbTargetDir.Text = this.tbTargetDir.Text.Replace("\n", "");
             this.tbTargetDir.Text = this.tbTargetDir.Text.Replace("\r", "");  
             openFileDialog1.CheckFileExists = false;
-            openFileDialog1.InitialDirectory = this.tbTargetDir.Text;
+            openFileDialog1.InitialDirectory = System.IO.Path.GetDirectoryName(this.tbTargetDir.Text);
             openFileDialog1.Multiselect = false;
             openFileDialog1.FileName = this.tbTargetDir.Text;
 
-            if ( ! System.IO.Directory.Exists(this.tbTargetDir.Text))
+            if ( ! System.IO.Directory.Exists(openFileDialog1.InitialDirectory))
             {
                 openFileDialog1.InitialDirectory = "";
                 openFileDialog1.FileName = "";

@@ -126,12 +126,16 @@ namespace Industriemonitor
         {
             touchNaviControl1.AddEntry(text, minUserLevel, delegate
             {
+                string ipList = Properties.Settings.Default.IPList;
                 try
                 {
                     using (Form dialog = create())
                     {
                         ShowPanel(dialog);
                     }
+                    // The device list dialog saves a new IPList: the workers follow it.
+                    if (Properties.Settings.Default.IPList != ipList)
+                        ConnectDevices();
                 }
                 catch (Exception ex)
                 {
@@ -317,6 +321,16 @@ namespace Industriemonitor
             this.ClientSize = new Size(1024, 800);
             this.StartPosition = FormStartPosition.CenterScreen;
             this.ResumeLayout(false);
+        }
+
+        /// <summary>
+        /// Raises Activated once the main window is shown: where no window manager activates it
+        /// (Xvfb) the event would never come, and the splash, which closes on it, would stay.
+        /// </summary>
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            OnActivated(EventArgs.Empty);
         }
 
         protected override void OnFormClosed(FormClosedEventArgs e)

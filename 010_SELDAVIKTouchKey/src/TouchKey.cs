@@ -64,9 +64,78 @@ namespace SELDAVIK.TouchKey
                 mActiveInput = value;
                 if (value != null)
                 {
+                    if (mHomeParent == null)
+                    {
+                        mHomeParent = Parent;
+                    }
+                    Form inputForm = value.FindForm();
+                    if (mHomeParent != null && inputForm != null && inputForm != mHomeParent.FindForm())
+                    {
+                        ShowOver(inputForm);
+                    }
+                    if (mHost != null)
+                    {
+                        mHost.Visible = true;
+                    }
                     Visible = true;
                     BringToFront();
                 }
+            }
+        }
+
+        // A modal dialog disables the main form and with it this keyboard. For an input on another
+        // form the keyboard moves into a window of its own, owned by that form, at its place over
+        // the bottom of the main form, and comes back when that form closes.
+        private Control mHomeParent;
+        private Form mHost;
+
+        private void ShowOver(Form inputForm)
+        {
+            if (mHost != null && mHost.Owner == inputForm)
+            {
+                return;
+            }
+            ReturnHome();
+            Form home = mHomeParent.FindForm();
+            Rectangle area = home.RectangleToScreen(home.ClientRectangle);
+            mHost = new HostForm();
+            mHost.FormBorderStyle = FormBorderStyle.None;
+            mHost.ShowInTaskbar = false;
+            mHost.StartPosition = FormStartPosition.Manual;
+            mHost.Bounds = new Rectangle(area.Left, area.Bottom - Height, area.Width, Height);
+            mHost.Controls.Add(this);
+            inputForm.FormClosing += delegate { ReturnHome(); };
+            mHost.Show(inputForm);
+        }
+
+        private void ReturnHome()
+        {
+            if (mHost == null)
+            {
+                return;
+            }
+            Form host = mHost;
+            mHost = null;
+            Visible = false;
+            mHomeParent.Controls.Add(this);
+            host.Dispose();
+        }
+
+        // Showing the keyboard must not take the focus from the input's form.
+        private class HostForm : Form
+        {
+            protected override bool ShowWithoutActivation
+            {
+                get { return true; }
+            }
+        }
+
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (mHost != null && Parent == mHost && !Visible)
+            {
+                ReturnHome();
             }
         }
 
