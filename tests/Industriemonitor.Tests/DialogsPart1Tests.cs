@@ -1,8 +1,5 @@
 using System;
 using System.IO;
-using System.Net;
-using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Industriemonitor;
 using SELDAVIK.Communication;
@@ -16,77 +13,22 @@ namespace Industriemonitor.Tests
     /// handlers; the device is an in-process stand-in on 127.0.0.64. The user.config file is put
     /// back after each test because the dialogs save the settings.
     /// </summary>
-    public class DialogsPart1Tests : IDisposable
+    public class DialogsPart1Tests : StandInMonitor
     {
         private const string Address = "127.0.0.64";
-        private readonly string mRoot = Path.Combine(Path.GetTempPath(), "s11_" + Guid.NewGuid().ToString("N"));
-        private readonly string mUserConfig = Properties.UserConfigSettingsProvider.UserConfigPath;
-        private readonly byte[] mSavedUserConfig;
-        private readonly string mBackupCopy = Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "SELDAVIK"), "user.config");
-        private readonly byte[] mSavedBackupCopy;
-        private readonly MP85A.Server mServer;
-        private readonly FormMain mForm;
+        private readonly byte[][] mSavedConfigs;
 
-        public DialogsPart1Tests()
+        public DialogsPart1Tests() : base(Address, 5088)
         {
-            mSavedUserConfig = File.Exists(mUserConfig) ? File.ReadAllBytes(mUserConfig) : null;
-            mSavedBackupCopy = File.Exists(mBackupCopy) ? File.ReadAllBytes(mBackupCopy) : null;
-            MP85A.Device device = new MP85A.Device(IPAddress.Parse(Address), 5088, Path.Combine(mRoot, "card"));
-            device.CycleSeconds = 3600;
-            mServer = new MP85A.Server(device, SDOOverIP.DefaultPort);
-            mServer.Start();
-
-            Properties.Settings.Default.LogfileName = Path.Combine(mRoot, "log.txt");
+            mSavedConfigs = SaveConfigFiles();
             Properties.Settings.Default.IPList = "";
-            mForm = new FormMain();
+            OpenForm();
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
-            mForm.userControlMULTIMonitor1.SetDevices(new string[0]);
-            mForm.Dispose();
-            mServer.Stop();
-            Logger.EndLogging();
-            if (mSavedUserConfig == null)
-            {
-                File.Delete(mUserConfig);
-            }
-            else
-            {
-                File.WriteAllBytes(mUserConfig, mSavedUserConfig);
-            }
-            if (mSavedBackupCopy != null)
-            {
-                File.WriteAllBytes(mBackupCopy, mSavedBackupCopy);
-            }
-            Properties.Settings.Default.Reload();
-            try
-            {
-                Directory.Delete(mRoot, true);
-            }
-            catch (IOException)
-            {
-            }
-        }
-
-        private static void Call(object target, string method, object sender = null)
-        {
-            target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, new object[] { sender, EventArgs.Empty });
-        }
-
-        private static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
-        }
-
-        private MP85 ConnectDevice()
-        {
-            mForm.userControlMULTIMonitor1.SetDevices(new[] { Address });
-            for (int i = 0; i < 100 && !mForm.userControlMULTIMonitor1.CurrentDevice.IsConnected; i++)
-            {
-                Thread.Sleep(50);
-            }
-            return mForm.userControlMULTIMonitor1.CurrentDevice;
+            base.Dispose();
+            RestoreConfigFiles(mSavedConfigs);
         }
 
         [Fact]
@@ -99,14 +41,14 @@ namespace Industriemonitor.Tests
                 Assert.Equal(new object[] { "127.0.0.64", "127.0.0.65" }, list.Items.Cast());
 
                 Field<TextBox>(dialog, "mtbIP").Text = "127.0.0.300";
-                Call(dialog, "btnAddIP_Click");
+                CallHandler(dialog, "btnAddIP_Click");
                 Field<TextBox>(dialog, "mtbIP").Text = "127.0.0.65";
-                Call(dialog, "btnAddIP_Click");
+                CallHandler(dialog, "btnAddIP_Click");
                 Assert.Equal(2, list.Items.Count);
 
                 Field<TextBox>(dialog, "mtbIP").Text = "127.0.0.63";
-                Call(dialog, "btnAddIP_Click");
-                Call(dialog, "buttonOK_Click");
+                CallHandler(dialog, "btnAddIP_Click");
+                CallHandler(dialog, "buttonOK_Click");
             }
             Assert.Equal("#127.0.0.64#127.0.0.65#127.0.0.63", Properties.Settings.Default.IPList);
         }
@@ -119,7 +61,7 @@ namespace Industriemonitor.Tests
                 Field<TextBox>(dialog, "mtbSubNet").Text = "127.0.0";
                 Field<TextBox>(dialog, "mtbFrom").Text = "63";
                 Field<TextBox>(dialog, "mtbTo").Text = "65";
-                Call(dialog, "btnScan_Click");
+                CallHandler(dialog, "btnScan_Click");
                 Assert.Equal(new object[] { Address }, Field<ListBox>(dialog, "lbIPList").Items.Cast());
             }
         }
@@ -130,14 +72,14 @@ namespace Industriemonitor.Tests
             mForm.touchNaviControl1.UserLevel = 0;
             using (FormUserLevel dialog = new FormUserLevel(mForm))
             {
-                Call(dialog, "buttonUserType0_Click", Field<Control>(dialog, "buttonUserType1"));
+                CallHandler(dialog, "buttonUserType0_Click", Field<Control>(dialog, "buttonUserType1"));
                 Field<TextBox>(dialog, "textBoxPasscode").Text = "1234";
-                Call(dialog, "buttonOK_Click");
+                CallHandler(dialog, "buttonOK_Click");
                 Assert.Equal(0, mForm.touchNaviControl1.UserLevel);
                 Assert.NotEqual(DialogResult.OK, dialog.DialogResult);
 
                 Field<TextBox>(dialog, "textBoxPasscode").Text = Properties.Settings.Default.PassCode_UserLevel1;
-                Call(dialog, "buttonOK_Click");
+                CallHandler(dialog, "buttonOK_Click");
                 Assert.Equal(1, mForm.touchNaviControl1.UserLevel);
                 Assert.Equal(1, Properties.Settings.Default.UserLevel);
             }
@@ -153,11 +95,11 @@ namespace Industriemonitor.Tests
                 Field<TextBox>(dialog, "tbTargetDir").Text = file;
                 Field<CheckBox>(dialog, "cbLogUserLevel").Checked = true;
                 Field<TextBox>(dialog, "tbMaxFileSize").Text = "999";
-                Call(dialog, "buttonOK_Click");
+                CallHandler(dialog, "buttonOK_Click");
                 Assert.NotEqual(file, Properties.Settings.Default.LogfileName);
 
                 Field<TextBox>(dialog, "tbMaxFileSize").Text = "5000";
-                Call(dialog, "buttonOK_Click");
+                CallHandler(dialog, "buttonOK_Click");
             }
             Assert.Equal(file, Properties.Settings.Default.LogfileName);
             Assert.Equal(5000, Properties.Settings.Default.LogMaxFileSize);
@@ -174,13 +116,13 @@ namespace Industriemonitor.Tests
             using (FormSensorSettings dialog = new FormSensorSettings(mForm))
             {
                 Field<TextBox>(dialog, "tbChannelNameX").Text = "0123456789ABCDEF";
-                Call(dialog, "buttonOK_Click");
+                CallHandler(dialog, "buttonOK_Click");
                 Assert.Equal(before, device.ChannelX.Name);
 
                 Field<TextBox>(dialog, "tbChannelNameX").Text = "0123456789ABCDE";
                 Field<ComboBox>(dialog, "cbSensorTypeX").SelectedIndex = 4;
                 Field<ComboBox>(dialog, "cbPhysUnitY").SelectedItem = "kN";
-                Call(dialog, "buttonOK_Click");
+                CallHandler(dialog, "buttonOK_Click");
             }
             using (FormSensorSettings dialog = new FormSensorSettings(mForm))
             {

@@ -1,12 +1,6 @@
 using System;
-using System.Globalization;
-using System.IO;
-using System.Net;
-using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Industriemonitor;
-using SELDAVIK.Communication;
 using SELDAVIK.MP85AToolkit;
 using Xunit;
 
@@ -17,54 +11,14 @@ namespace Industriemonitor.Tests
     /// through the dialogs' own handlers against an in-process stand-in of type 5091 (MP85A-DPS)
     /// on 127.0.0.71; reading back means opening the dialog anew.
     /// </summary>
-    public class DialogsPart2Tests : IDisposable
+    public class DialogsPart2Tests : StandInMonitor
     {
         private const string Address = "127.0.0.71";
-        private readonly string mRoot = Path.Combine(Path.GetTempPath(), "s12_" + Guid.NewGuid().ToString("N"));
-        private readonly MP85A.Device mDevice;
-        private readonly MP85A.Server mServer;
-        private readonly FormMain mForm;
 
-        public DialogsPart2Tests()
+        public DialogsPart2Tests() : base(Address, 5091)
         {
-            mDevice = new MP85A.Device(IPAddress.Parse(Address), 5091, Path.Combine(mRoot, "card"));
-            mDevice.CycleSeconds = 3600;
-            mServer = new MP85A.Server(mDevice, SDOOverIP.DefaultPort);
-            mServer.Start();
-
-            Properties.Settings.Default.LogfileName = Path.Combine(mRoot, "log.txt");
-            mForm = new FormMain();
-            mForm.userControlMULTIMonitor1.SetDevices(new[] { Address });
-            for (int i = 0; i < 100 && !mForm.userControlMULTIMonitor1.CurrentDevice.IsConnected; i++)
-            {
-                Thread.Sleep(50);
-            }
-        }
-
-        public void Dispose()
-        {
-            mForm.userControlMULTIMonitor1.SetDevices(new string[0]);
-            mForm.Dispose();
-            mServer.Stop();
-            Logger.EndLogging();
-            Properties.Settings.Default.Reload();
-            try
-            {
-                Directory.Delete(mRoot, true);
-            }
-            catch (IOException)
-            {
-            }
-        }
-
-        private static void Call(object target, string method)
-        {
-            target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, new object[] { null, EventArgs.Empty });
-        }
-
-        private static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
+            OpenForm();
+            ConnectDevice();
         }
 
         private static void Select(object dialog, string combo, int index)
@@ -75,13 +29,6 @@ namespace Industriemonitor.Tests
         private static void Type(object dialog, string textBox, string text)
         {
             Field<TextBox>(dialog, textBox).Text = text;
-        }
-
-        private string Read(int index, int sub, string type)
-        {
-            string answer = mDevice.Handle(string.Format(CultureInfo.InvariantCulture, "R {0} {1} {2}", index, sub, type));
-            Assert.StartsWith("OK ", answer);
-            return answer.Substring(3);
         }
 
         private MP85 Device
@@ -99,12 +46,12 @@ namespace Industriemonitor.Tests
                 Type(dialog, "tbLevelX", "5");
                 Type(dialog, "tbHysteresisX", "1");
                 // Entering the selector writes switch 1, choosing switch 2 shows it.
-                Call(dialog, "cbLimitValueNumber_Enter");
+                CallHandler(dialog, "cbLimitValueNumber_Enter");
                 Select(dialog, "cbLimitValueNumber", 1);
                 Select(dialog, "cbLimitOnOffY", 1);
                 Select(dialog, "cbUseInResult_Y", 1);
                 Type(dialog, "tbLevelY", "300");
-                Call(dialog, "buttonOK_Click");
+                CallHandler(dialog, "buttonOK_Click");
             }
             using (FormLimitValues dialog = new FormLimitValues(mForm))
             {
@@ -129,7 +76,7 @@ namespace Industriemonitor.Tests
                 Type(dialog, "tbLevelX", "7");
                 Type(dialog, "tbLevelY", "abc");
                 Type(dialog, "tbHysteresisX", "2");
-                Call(dialog, "buttonOK_Click");
+                CallHandler(dialog, "buttonOK_Click");
             }
             Assert.Equal(7f, Device.ChannelX.LimitSwitches[0].Level);
             Assert.Equal(0f, Device.ChannelY.LimitSwitches[0].Level);
@@ -146,7 +93,7 @@ namespace Industriemonitor.Tests
                 Type(dialog, "tbDeltaX", "0");
                 Type(dialog, "tbDeltaY", "50");
                 Type(dialog, "tbMaxMeasDurationInSec", "20");
-                Call(dialog, "buttonOK_Click");
+                CallHandler(dialog, "buttonOK_Click");
             }
             using (FormDataReduction dialog = new FormDataReduction(mForm))
             {
@@ -167,7 +114,7 @@ namespace Industriemonitor.Tests
                 dialog.Show();
                 Type(dialog, "tbDeltaX", "2");
                 Type(dialog, "tbMaxMeasDurationInSec", "2x");
-                Call(dialog, "buttonOK_Click");
+                CallHandler(dialog, "buttonOK_Click");
                 Assert.True(dialog.Visible);
             }
             Assert.Equal(2f, Device.Process.StepSizeX);
@@ -190,9 +137,8 @@ namespace Industriemonitor.Tests
                 Type(dialog, "tbMotionIdleTime", "200");
                 Select(dialog, "cbEndCondition", 4);
                 Type(dialog, "tbEndY", "800");
-                Call(dialog, "buttonOK_Click");
-                dialog.GetType().GetMethod("FormStartStopConditions_FormClosing", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(dialog, new object[] { dialog, new FormClosingEventArgs(CloseReason.UserClosing, false) });
+                CallHandler(dialog, "buttonOK_Click");
+                Call(dialog, "FormStartStopConditions_FormClosing", dialog, new FormClosingEventArgs(CloseReason.UserClosing, false));
             }
             Assert.Same(monitor, curvePanel.Parent);
             Assert.Equal(index, monitor.Controls.GetChildIndex(curvePanel));
@@ -208,7 +154,7 @@ namespace Industriemonitor.Tests
                 Assert.Equal("0.5", Field<TextBox>(dialog, "tbMotionIdleValue").Text);
                 Assert.Equal("200", Field<TextBox>(dialog, "tbMotionIdleTime").Text);
                 Assert.Equal("800", Field<TextBox>(dialog, "tbEndY").Text);
-                Call(dialog, "buttonCancel_Click");
+                CallHandler(dialog, "buttonCancel_Click");
             }
         }
 
@@ -219,9 +165,9 @@ namespace Industriemonitor.Tests
             {
                 Select(dialog, "cbStartCondition", 2);
                 Type(dialog, "tbStopX", "abc");
-                Call(dialog, "buttonOK_Click");
+                CallHandler(dialog, "buttonOK_Click");
                 Assert.Equal(1, Field<DevComponents.DotNetBar.TabControl>(dialog, "tabControl1").SelectedTabIndex);
-                Call(dialog, "buttonCancel_Click");
+                CallHandler(dialog, "buttonCancel_Click");
             }
             Assert.Equal(StartConditions.COND_EXTERNAL, Device.Process.StartCondition);
         }
@@ -235,7 +181,7 @@ namespace Industriemonitor.Tests
                 Select(dialog, "cbZero_X", 2);
                 Select(dialog, "cblStartEnd_X", 1);
                 Select(dialog, "cb_Switch1_x", 3);
-                Call(dialog, "buttonOK_Click");
+                CallHandler(dialog, "buttonOK_Click");
             }
             Assert.Equal("102", Read(8998, 1, "I16"));
             // 5091 codes the switch inputs with a gap: index 3 is 107.
@@ -258,7 +204,7 @@ namespace Industriemonitor.Tests
                 Select(dialog, "cbOut1", 15);
                 Select(dialog, "cbLogic2", 1);
                 Select(dialog, "cbOut8", 47);
-                Call(dialog, "buttonOK_Click");
+                CallHandler(dialog, "buttonOK_Click");
             }
             Assert.Equal("2000", Read(0x2310, 0, "I16"));
             Assert.Equal("136", Read(0x2313, 0, "I16"));

@@ -1,12 +1,8 @@
 using System;
-using System.Globalization;
 using System.IO;
-using System.Net;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Industriemonitor;
-using SELDAVIK.Communication;
 using SELDAVIK.MP85AToolkit;
 using Xunit;
 
@@ -17,54 +13,29 @@ namespace Industriemonitor.Tests
     /// own handlers against an in-process stand-in (127.0.0.82, cycles only when a test asks).
     /// Parsets.inf goes to the test's own XDG_CONFIG_HOME (Mono's ApplicationData).
     /// </summary>
-    public class DialogsPart3Tests : IDisposable
+    public class DialogsPart3Tests : StandInMonitor
     {
         private const string Address = "127.0.0.82";
-        private readonly string mRoot = Path.Combine(Path.GetTempPath(), "s13_" + Guid.NewGuid().ToString("N"));
-        private readonly string mCard;
         private readonly string mPC;
         private readonly string mOldConfigHome;
-        // The dialogs save the settings and back them up: both files are put back afterwards.
-        private readonly string[] mConfigFiles = new string[]
-        {
-            Properties.UserConfigSettingsProvider.UserConfigPath,
-            Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "SELDAVIK"), "user.config")
-        };
-        private readonly byte[][] mSavedConfigs = new byte[2][];
-        private readonly MP85A.Device mDevice;
-        private readonly MP85A.Server mServer;
-        private readonly FormMain mForm;
+        private readonly byte[][] mSavedConfigs;
         private readonly System.Windows.Forms.Timer mConfirm = new System.Windows.Forms.Timer();
 
-        public DialogsPart3Tests()
+        public DialogsPart3Tests() : base(Address, 5088)
         {
-            for (int i = 0; i < mConfigFiles.Length; i++)
-            {
-                mSavedConfigs[i] = File.Exists(mConfigFiles[i]) ? File.ReadAllBytes(mConfigFiles[i]) : null;
-            }
-            mCard = Path.Combine(mRoot, "card");
+            mSavedConfigs = SaveConfigFiles();
             mPC = Path.Combine(mRoot, "pc");
             Directory.CreateDirectory(mPC);
             mOldConfigHome = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
             Directory.CreateDirectory(Path.Combine(mRoot, "config"));
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(mRoot, "config"));
-
-            mDevice = new MP85A.Device(IPAddress.Parse(Address), 5088, mCard);
-            mDevice.CycleSeconds = 3600;
-            mServer = new MP85A.Server(mDevice, SDOOverIP.DefaultPort);
-            mServer.Start();
             mDevice.Cycle();
 
-            Properties.Settings.Default.LogfileName = Path.Combine(mRoot, "log.txt");
             Properties.Settings.Default.PCBackupDir = mPC;
             Properties.Settings.Default.FlashBackupDir = mPC;
             Properties.Settings.Default.PCBackupDirForPS = mPC;
-            mForm = new FormMain();
-            mForm.userControlMULTIMonitor1.SetDevices(new[] { Address });
-            for (int i = 0; i < 100 && !mForm.userControlMULTIMonitor1.CurrentDevice.IsConnected; i++)
-            {
-                Thread.Sleep(50);
-            }
+            OpenForm();
+            ConnectDevice();
 
             // Answers every question box of the dialogs with OK.
             mConfirm.Interval = 100;
@@ -81,50 +52,12 @@ namespace Industriemonitor.Tests
             mConfirm.Start();
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             mConfirm.Dispose();
-            mForm.userControlMULTIMonitor1.SetDevices(new string[0]);
-            mForm.Dispose();
-            mServer.Stop();
-            Logger.EndLogging();
-            Properties.Settings.Default.Reload();
+            base.Dispose();
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", mOldConfigHome);
-            for (int i = 0; i < mConfigFiles.Length; i++)
-            {
-                if (mSavedConfigs[i] != null)
-                {
-                    File.WriteAllBytes(mConfigFiles[i], mSavedConfigs[i]);
-                }
-                else if (File.Exists(mConfigFiles[i]))
-                {
-                    File.Delete(mConfigFiles[i]);
-                }
-            }
-            try
-            {
-                Directory.Delete(mRoot, true);
-            }
-            catch (IOException)
-            {
-            }
-        }
-
-        private static object Call(object target, string method, params object[] args)
-        {
-            return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
-        }
-
-        private static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
-        }
-
-        private string Read(int index, int sub, string type)
-        {
-            string answer = mDevice.Handle(string.Format(CultureInfo.InvariantCulture, "R {0} {1} {2}", index, sub, type));
-            Assert.StartsWith("OK ", answer);
-            return answer.Substring(3);
+            RestoreConfigFiles(mSavedConfigs);
         }
 
         private string CardFile(string path)

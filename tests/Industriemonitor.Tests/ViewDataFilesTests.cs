@@ -1,13 +1,10 @@
 using System;
 using System.Data;
 using System.IO;
-using System.Net;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Industriemonitor;
 using SELDAVIK.Common.Types;
-using SELDAVIK.Communication;
 using SELDAVIK.Communication.SDO;
 using SELDAVIK.MP85AToolkit;
 using Xunit;
@@ -19,68 +16,30 @@ namespace Industriemonitor.Tests
     /// curve with its result entry, details, curve buffer) and the card of an in-process stand-in
     /// (127.0.0.92) with two tolerance windows, one of them haptic.
     /// </summary>
-    public class ViewDataFilesTests : IDisposable
+    public class ViewDataFilesTests : StandInMonitor
     {
         private const string Address = "127.0.0.92";
-        private readonly string mRoot = Path.Combine(Path.GetTempPath(), "s14_" + Guid.NewGuid().ToString("N"));
-        private readonly string mCard;
         private readonly string mOldConfigHome;
-        private readonly MP85A.Device mDevice;
-        private readonly MP85A.Server mServer;
-        private readonly FormMain mForm;
         private FormViewDataFiles mDialog;
 
-        public ViewDataFilesTests()
+        public ViewDataFilesTests() : base(Address, 5088)
         {
-            mCard = Path.Combine(mRoot, "card");
             // Mono's ApplicationData (and with it the MMC_Cache folder) goes below XDG_CONFIG_HOME.
             mOldConfigHome = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
             Directory.CreateDirectory(Path.Combine(mRoot, "config"));
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(mRoot, "config"));
-
-            mDevice = new MP85A.Device(IPAddress.Parse(Address), 5088, mCard);
-            mDevice.CycleSeconds = 3600;
-            mServer = new MP85A.Server(mDevice, SDOOverIP.DefaultPort);
-            mServer.Start();
-
-            Properties.Settings.Default.LogfileName = Path.Combine(mRoot, "log.txt");
-            mForm = new FormMain();
-            mForm.userControlMULTIMonitor1.SetDevices(new[] { Address });
-            for (int i = 0; i < 100 && !mForm.userControlMULTIMonitor1.CurrentDevice.IsConnected; i++)
-            {
-                Thread.Sleep(50);
-            }
+            OpenForm();
+            ConnectDevice();
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             if (mDialog != null)
             {
                 mDialog.Dispose();
             }
-            mForm.userControlMULTIMonitor1.SetDevices(new string[0]);
-            mForm.Dispose();
-            mServer.Stop();
-            Logger.EndLogging();
-            Properties.Settings.Default.Reload();
+            base.Dispose();
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", mOldConfigHome);
-            try
-            {
-                Directory.Delete(mRoot, true);
-            }
-            catch (IOException)
-            {
-            }
-        }
-
-        private static object Call(object target, string method, params object[] args)
-        {
-            return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
-        }
-
-        private static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
         }
 
         /// <summary>Windows "Rise" (plain) and "Click" (haptic), limit states 0x0F05, then n cycles.</summary>
@@ -257,10 +216,7 @@ namespace Industriemonitor.Tests
         {
             mDevice.Cycle();
             string pc = CopyCardToPC();
-            string userConfig = Properties.UserConfigSettingsProvider.UserConfigPath;
-            string copy = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "SELDAVIK", "user.config");
-            byte[] savedUser = File.Exists(userConfig) ? File.ReadAllBytes(userConfig) : null;
-            byte[] savedCopy = File.Exists(copy) ? File.ReadAllBytes(copy) : null;
+            byte[][] savedConfigs = SaveConfigFiles();
             try
             {
                 Open(pc);
@@ -273,20 +229,7 @@ namespace Industriemonitor.Tests
             }
             finally
             {
-                Restore(userConfig, savedUser);
-                Restore(copy, savedCopy);
-            }
-        }
-
-        private static void Restore(string path, byte[] content)
-        {
-            if (content != null)
-            {
-                File.WriteAllBytes(path, content);
-            }
-            else if (File.Exists(path))
-            {
-                File.Delete(path);
+                RestoreConfigFiles(savedConfigs);
             }
         }
 

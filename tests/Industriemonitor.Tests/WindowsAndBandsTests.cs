@@ -1,14 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Globalization;
-using System.IO;
-using System.Net;
-using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Industriemonitor;
-using SELDAVIK.Communication;
 using SELDAVIK.MP85AToolkit;
 using Xunit;
 
@@ -18,65 +12,16 @@ namespace Industriemonitor.Tests
     /// The tolerance window, open band and closed band dialogs driven through their own handlers
     /// against an in-process stand-in (127.0.0.101, type 5088; cycles only when a test asks).
     /// </summary>
-    public class WindowsAndBandsTests : IDisposable
+    public class WindowsAndBandsTests : StandInMonitor
     {
         private const string Address = "127.0.0.101";
-        private readonly string mCard = Path.Combine(Path.GetTempPath(), "s15card_" + Guid.NewGuid().ToString("N"));
-        private readonly string mLogFile = Path.Combine(Path.GetTempPath(), "s15log_" + Guid.NewGuid().ToString("N") + ".txt");
-        private readonly MP85A.Device mDevice;
-        private readonly MP85A.Server mServer;
-        private readonly FormMain mForm;
 
-        public WindowsAndBandsTests()
+        public WindowsAndBandsTests() : base(Address, 5088)
         {
-            mDevice = new MP85A.Device(IPAddress.Parse(Address), 5088, mCard);
-            mDevice.CycleSeconds = 3600;
-            mServer = new MP85A.Server(mDevice, SDOOverIP.DefaultPort);
-            mServer.Start();
             mDevice.Cycle();
-
-            Properties.Settings.Default.LogfileName = mLogFile;
             Properties.Settings.Default.CurveBuffer = "";
-            mForm = new FormMain();
-            mForm.userControlMULTIMonitor1.SetDevices(new[] { Address });
-            for (int i = 0; i < 100 && !mForm.userControlMULTIMonitor1.CurrentDevice.IsConnected; i++)
-            {
-                Thread.Sleep(50);
-            }
-        }
-
-        public void Dispose()
-        {
-            mForm.userControlMULTIMonitor1.SetDevices(new string[0]);
-            mForm.Dispose();
-            mServer.Stop();
-            Logger.EndLogging();
-            Properties.Settings.Default.Reload();
-            File.Delete(mLogFile);
-            try
-            {
-                Directory.Delete(mCard, true);
-            }
-            catch (IOException)
-            {
-            }
-        }
-
-        private static object Call(object target, string method, params object[] args)
-        {
-            return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
-        }
-
-        private static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
-        }
-
-        private string Read(int index, int sub, string type)
-        {
-            string answer = mDevice.Handle(string.Format(CultureInfo.InvariantCulture, "R {0} {1} {2}", index, sub, type));
-            Assert.StartsWith("OK ", answer);
-            return answer.Substring(3);
+            OpenForm();
+            ConnectDevice();
         }
 
         private bool CycleIsOK()

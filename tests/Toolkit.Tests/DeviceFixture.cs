@@ -6,8 +6,11 @@ using Xunit;
 
 namespace Toolkit.Tests
 {
-    /// <summary>Two stand-in devices on 127.0.0.11 and 127.0.0.12 (port 4020), started in-process once.</summary>
-    public sealed class DeviceFixture : IDisposable
+    /// <summary>
+    /// Two stand-in devices on 127.0.0.11 (type 5088) and 127.0.0.12 (type 5090), port 4020, started
+    /// in-process once. UserControls.Tests links this file and derives a fixture with its own addresses.
+    /// </summary>
+    public class DeviceFixture : IDisposable
     {
         public const string Address1 = "127.0.0.11";
         public const string Address2 = "127.0.0.12";
@@ -16,11 +19,16 @@ namespace Toolkit.Tests
         public readonly MP85A.Server Server2;
         public readonly string CardRoot;
 
-        public DeviceFixture()
+        public DeviceFixture() : this(Address1, Address2, 5090)
         {
-            CardRoot = Path.Combine(Path.GetTempPath(), "ToolkitTests-" + Guid.NewGuid().ToString("N"));
-            Server1 = Start(Address1, 5088);
-            Server2 = Start(Address2, 5090);
+        }
+
+        /// <summary>The first device is of type 5088, the second of the given type.</summary>
+        protected DeviceFixture(string address1, string address2, ushort type2)
+        {
+            CardRoot = Path.Combine(Path.GetTempPath(), GetType().Namespace + "-" + Guid.NewGuid().ToString("N"));
+            Server1 = Start(address1, 5088);
+            Server2 = Start(address2, type2);
         }
 
         private MP85A.Server Start(string address, ushort type)

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using System.IO;
-using System.Net;
 using System.Threading;
 using SELDAVIK.MP85AToolkit;
 using SELDAVIK.UserControlsForMonitor;
@@ -10,52 +8,23 @@ using Xunit;
 
 namespace UserControls.Tests
 {
-    /// <summary>Two stand-in devices on 127.0.0.21 and 127.0.0.22 (port 4020), started in-process once.</summary>
-    public sealed class DeviceFixture : IDisposable
+    /// <summary>Two stand-in devices of type 5088 on 127.0.0.21 and 127.0.0.22 (port 4020), started in-process once.</summary>
+    public sealed class DeviceFixture : Toolkit.Tests.DeviceFixture
     {
-        public const string Address1 = "127.0.0.21";
-        public const string Address2 = "127.0.0.22";
+        public new const string Address1 = "127.0.0.21";
+        public new const string Address2 = "127.0.0.22";
 
-        public readonly MP85A.Server Server1;
-        public readonly MP85A.Server Server2;
-        private readonly string mCardRoot;
-
-        public DeviceFixture()
+        public DeviceFixture() : base(Address1, Address2, 5088)
         {
-            mCardRoot = Path.Combine(Path.GetTempPath(), "UserControlsTests-" + Guid.NewGuid().ToString("N"));
-            Server1 = Start(Address1);
-            Server2 = Start(Address2);
-        }
-
-        private MP85A.Server Start(string address)
-        {
-            MP85A.Device device = new MP85A.Device(IPAddress.Parse(address), 5088, mCardRoot);
-            device.CycleSeconds = 3600;
-            MP85A.Server server = new MP85A.Server(device, SDOOverIP.DefaultPort);
-            server.Start();
-            return server;
-        }
-
-        public void Dispose()
-        {
-            Server1.Stop();
-            Server2.Stop();
-            try
-            {
-                Directory.Delete(mCardRoot, true);
-            }
-            catch (IOException)
-            {
-            }
         }
     }
 
-    [CollectionDefinition("Devices")]
-    public class DeviceCollection : ICollectionFixture<DeviceFixture>
+    [CollectionDefinition("Worker devices")]
+    public class WorkerDeviceCollection : ICollectionFixture<DeviceFixture>
     {
     }
 
-    [Collection("Devices")]
+    [Collection("Worker devices")]
     public class WorkerTests
     {
         private readonly DeviceFixture mDevices;
