@@ -66,8 +66,7 @@ namespace EasyTeach
 
         public enum eVisibleFlag
         {
-            eInvisible = 0,
-            eVisible = 1
+            eInvisible = 0
         }
 
         public enum eMeanCurveDisplayMode
@@ -747,7 +746,7 @@ namespace EasyTeach
         #region Tolerance band
 
         /// <summary>The device takes at most 32 base points (pairs) of a band.</summary>
-        public const int MaxTolBandPoints = 32;
+        private const int MaxTolBandPoints = 32;
 
         /// <summary>Number of base points in arrTolBandCurveData (the sections' points; rows of a loaded band that are all 0 do not count).</summary>
         public static int NoOfTolBandPoints()
@@ -814,7 +813,7 @@ namespace EasyTeach
         /// to X2 per section, upper = mean + posΔY, lower = mean − negΔY (at most 32 in all).
         /// With teach, posΔY/negΔY are first taken from the active curves.
         /// </summary>
-        public static void CalcTolBandCurveData(bool teach)
+        private static void CalcTolBandCurveData(bool teach)
         {
             List<double[]> rows = new List<double[]>();
             foreach (TolBandSection sec in arrMP85TolBand)
@@ -919,7 +918,7 @@ namespace EasyTeach
         #region Device parameter XML (windows, tolerance band)
 
         /// <summary>Namespace of the device's parameter files (root AmpSettings).</summary>
-        public const string MP85XmlNamespace = "http://seldavik.com/xmlproperties/amplifiers/1.1";
+        private const string MP85XmlNamespace = "http://seldavik.com/xmlproperties/amplifiers/1.1";
 
         /// <summary>Codes the device uses: window slot type, window flags, evaluation modes.</summary>
         private const int DevWinTypeTolerance = 2;
@@ -1188,7 +1187,7 @@ namespace EasyTeach
         #region EasyTeach windows file
 
         /// <summary>Namespace of the root element of an EasyTeach windows file.</summary>
-        public const string FensterXmlNamespace = "EASYteach windows";
+        private const string FensterXmlNamespace = "EASYteach windows";
 
         /// <summary>Writes the windows file (Save asks for a name only the first time). Locked in Demo.</summary>
         public static void XmlSaveAppMP85Fenster(int eSaveAsModus)

@@ -119,14 +119,14 @@ namespace EasyTeach
             mEval.Columns.Clear();
             if (Analysis.AuswModus == (int)Analysis.MP85AuswModus.eModusToleranzband)
             {
-                foreach (string h in new[] { "Base point", "x", "upper y", "lower y" })
+                foreach (string h in ReportTable.BandHeader)
                 {
                     mEval.Columns.Add("", h);
                 }
                 int n = Analysis.NoOfTolBandPoints();
                 for (int i = 0; i < n; i++)
                 {
-                    mEval.Rows.Add(i + 1, F(Analysis.arrTolBandCurveData[i, 0]), F(Analysis.arrTolBandCurveData[i, 1]), F(Analysis.arrTolBandCurveData[i, 2]));
+                    mEval.Rows.Add(ReportTable.BandRow(i));
                 }
                 return;
             }
@@ -139,15 +139,10 @@ namespace EasyTeach
                 mEval.Rows.Add(ReportTable.FensterRow(i));
             }
         }
-
-        private static string F(double v)
-        {
-            return v.ToString("0.000", CultureInfo.InvariantCulture);
-        }
     }
 
     /// <summary>
-    /// The rows the data table and the report show for the windows and the curves.
+    /// The rows the data table and the report show for the windows and the tolerance band.
     /// </summary>
     internal static class ReportTable
     {
@@ -155,6 +150,8 @@ namespace EasyTeach
         {
             "Window", "Active", "Type", "Defined by", "Points", "x min", "x max", "y min", "y max", "sigma x", "sigma y", "Entry", "Exit"
         };
+
+        public static readonly string[] BandHeader = { "Base point", "x", "upper y", "lower y" };
 
         private static readonly string[] SideNames = { "left", "right", "bottom", "top" };
 
@@ -179,9 +176,20 @@ namespace EasyTeach
             };
         }
 
+        /// <summary>Base point i of the band: x, upper and lower y.</summary>
+        public static object[] BandRow(int i)
+        {
+            return new object[] { i + 1, F(Analysis.arrTolBandCurveData[i, 0]), F(Analysis.arrTolBandCurveData[i, 1]), F(Analysis.arrTolBandCurveData[i, 2]) };
+        }
+
+        private static string F(double v)
+        {
+            return v.ToString("0.000", CultureInfo.InvariantCulture);
+        }
+
         private static string V(bool has, double v)
         {
-            return has ? v.ToString("0.000", CultureInfo.InvariantCulture) : "none";
+            return has ? F(v) : "none";
         }
 
         private static string Sides(int[] codes, int bit)
@@ -197,7 +205,7 @@ namespace EasyTeach
             return string.Join(", ", s.ToArray());
         }
 
-        public static string TypeName(int type)
+        private static string TypeName(int type)
         {
             switch (type)
             {

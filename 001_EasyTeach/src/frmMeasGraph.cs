@@ -211,14 +211,7 @@ namespace EasyTeach
 
         private void UpdateLabel()
         {
-            string text;
-            switch (Analysis.AuswModus)
-            {
-                case (int)Analysis.MP85AuswModus.eModusStat: text = Resources.tbLblAuswModeText_Stat; break;
-                case (int)Analysis.MP85AuswModus.eModusToleranzband: text = Resources.tbLblAuswModeText_Toleranzb; break;
-                case (int)Analysis.MP85AuswModus.eModusUeberwachung: text = Resources.tbLblAuswModeText_Ueberw; break;
-                default: text = Resources.tbLblAuswModeText_Bew; break;
-            }
+            string text = frmReport.ModeText();
             if (Analysis.AuswModus != (int)Analysis.MP85AuswModus.eModusToleranzband)
             {
                 text += "  |  window type: " + (Analysis.CurrFensterType == (int)Analysis.MP85FensterType.eFenTyp_Std ? "standard deviation" : "min/max");

@@ -89,18 +89,18 @@ namespace EasyTeach
         /// monitoring) each curve's result per active window; in band mode the base points and
         /// each curve's result.
         /// </summary>
-        public static List<object[]> BuildRows()
+        private static List<object[]> BuildRows()
         {
             List<object[]> rows = new List<object[]>();
             bool band = Analysis.AuswModus == (int)Analysis.MP85AuswModus.eModusToleranzband;
             List<int> windows = new List<int>();
             if (band)
             {
-                rows.Add(new object[] { "Base point", "x", "upper y", "lower y" });
+                rows.Add(ReportTable.BandHeader);
                 int n = Analysis.NoOfTolBandPoints();
                 for (int i = 0; i < n; i++)
                 {
-                    rows.Add(new object[] { i + 1, F(Analysis.arrTolBandCurveData[i, 0]), F(Analysis.arrTolBandCurveData[i, 1]), F(Analysis.arrTolBandCurveData[i, 2]) });
+                    rows.Add(ReportTable.BandRow(i));
                 }
             }
             else
@@ -160,11 +160,6 @@ namespace EasyTeach
             return rows;
         }
 
-        private static string F(double v)
-        {
-            return v.ToString("0.000", CultureInfo.InvariantCulture);
-        }
-
         private void FillTable()
         {
             try
@@ -207,9 +202,8 @@ namespace EasyTeach
             doc.StrHeaderLine = Application.ProductName + " report: " + ModeText();
             doc.StrDateLine = DateTime.Now.ToString("yyyy-MM-dd HH:mm", CultureInfo.InvariantCulture);
             doc.StrChartHeaderLine = MP85File.C85Files.Count + " curves, " + MP85File.NoOfActiveMP85Files + " active";
-            foreach (Form f in Application.OpenForms)
+            foreach (Form main in Application.OpenForms)
             {
-                Form main = f;
                 if (!main.IsMdiContainer)
                 {
                     continue;
@@ -261,15 +255,13 @@ namespace EasyTeach
         }
 
         /// <summary>
-        /// Prints the report into PNG files, one per page: name.png, name_2.png, ... Returns the
-        /// files written. Locked in Demo.
+        /// Prints the report into PNG files, one per page: name.png, name_2.png, ... Locked in Demo.
         /// </summary>
-        public List<string> PrintToFiles(string fileName)
+        private void PrintToFiles(string fileName)
         {
-            List<string> files = new List<string>();
             if (Globals.CurrAppLicType == (int)Globals.TAppLicenceType.eAppLic_Demo)
             {
-                return files;
+                return;
             }
             try
             {
@@ -281,15 +273,13 @@ namespace EasyTeach
                     string name = i == 0 ? stem + ".png" : stem + "_" + (i + 1) + ".png";
                     pages[i].Save(name, System.Drawing.Imaging.ImageFormat.Png);
                     pages[i].Dispose();
-                    files.Add(name);
                 }
-                StatusBar(1, 0, "Report printed to " + files.Count + " file(s)");
+                StatusBar(1, 0, "Report printed to " + pages.Count + " file(s)");
             }
             catch (Exception ex)
             {
                 MessageBox.Show(mClassName + "\r\nPrintToFiles\r\n\r\n" + ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-            return files;
         }
 
         /// <summary>
