@@ -28,9 +28,9 @@ namespace SELDAVIK.MP85AToolkit
         }
 
         /// <summary>Timeout in ms of one probe while scanning.</summary>
-        public static int ScanTimeout = 300;
+        private const int ScanTimeout = 300;
 
-        private SDOOverX mConnection;
+        private SDOOverIP mConnection;
         private ushort mAmplifierType;
         private string mName = "";
         private string mFirmWareVersion = "";
@@ -65,15 +65,8 @@ namespace SELDAVIK.MP85AToolkit
         /// <summary>Connects to the device at ip (port SDOOverIP.DefaultPort) and reads its identity.</summary>
         public void Connect(string ip)
         {
-            Connect(new SDOOverIP(IPAddress.Parse(ip)));
-        }
-
-        /// <summary>Connects through an existing connection and reads the device's identity.</summary>
-        public void Connect(SDOOverX connection)
-        {
-            SDOOverIP ip = connection as SDOOverIP;
-            if (ip != null)
-                ip.Open(ip.Timeout);
+            SDOOverIP connection = new SDOOverIP(IPAddress.Parse(ip));
+            connection.Open(connection.Timeout);
             mAmplifierType = connection.ReadSDO(ObjectTable.AMPLIFIER_TYPE);
             mName = connection.ReadSDO(ObjectTable.DEVICE_NAME);
             mFirmWareVersion = connection.ReadSDO(ObjectTable.FIRMWARE_VERSION);
@@ -82,20 +75,12 @@ namespace SELDAVIK.MP85AToolkit
 
         public bool IsConnected
         {
-            get
-            {
-                SDOOverIP ip = mConnection as SDOOverIP;
-                return mConnection != null && (ip == null || ip.IsOpen);
-            }
+            get { return mConnection != null && mConnection.IsOpen; }
         }
 
         public IPAddress IPAddress
         {
-            get
-            {
-                SDOOverIP ip = mConnection as SDOOverIP;
-                return ip == null ? null : ip.IPAddress;
-            }
+            get { return mConnection == null ? null : mConnection.IPAddress; }
         }
 
         public string Name { get { return mName; } }

@@ -47,7 +47,6 @@ namespace SELDAVIK.MP85AToolkit
         public static readonly DefinitionUInt16 FLASH_RESTORE = new DefinitionUInt16(0x21F1, 0, WO);
         public static readonly DefinitionUInt32 FP_SAVE = new DefinitionUInt32(0x21FA, 0, WO);
         public static readonly DefinitionUInt32 FP_RESTORE = new DefinitionUInt32(0x21FB, 0, RW);
-        public static readonly DefinitionUInt32 FP_LOADED = new DefinitionUInt32(0x21FC, 2, RO);
         public static readonly DefinitionUInt16 CARD_SAVE_BINARY = new DefinitionUInt16(0x21F3, 0, WO);
         public static readonly DefinitionUInt16 CARD_RESTORE_BINARY = new DefinitionUInt16(0x21F4, 0, WO);
         /// <summary>Block object: binary image of the active parameters.</summary>

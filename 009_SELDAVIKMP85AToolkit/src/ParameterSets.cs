@@ -66,11 +66,7 @@ namespace SELDAVIK.MP85AToolkit
                 w.WriteStartDocument();
                 w.WriteStartElement("AmpSettings", XmlNamespace);
                 w.WriteStartElement("Channel", XmlNamespace);
-                List<string> sections = new List<string>(ObjectTable.Sections);
-                foreach (DeviceObject o in ObjectTable.Parameters)
-                    if (!sections.Contains(o.Section))
-                        sections.Add(o.Section);
-                foreach (string section in sections)
+                foreach (string section in ObjectTable.Sections)
                 {
                     int instances = section == "Tolerance" ? 9 : 1;
                     for (int i = 1; i <= instances; i++)

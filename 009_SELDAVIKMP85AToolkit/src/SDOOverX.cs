@@ -88,11 +88,11 @@ namespace SELDAVIK.MP85AToolkit
     public class SDOOverIP : SDOOverX
     {
         /// <summary>The device's TCP port unless the constructor names another.</summary>
-        public static int DefaultPort = 4020;
+        public const int DefaultPort = 4020;
         /// <summary>Timeout in ms for normal requests.</summary>
-        public static int TimeoutLow = 2000;
+        private const int TimeoutLow = 2000;
         /// <summary>Timeout in ms while long jobs run (parameter-set copies, card transfers).</summary>
-        public static int TimeoutHigh = 30000;
+        private const int TimeoutHigh = 30000;
 
         private readonly object mLock = new object();
         private TcpClient mClient;

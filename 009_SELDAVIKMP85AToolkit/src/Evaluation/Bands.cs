@@ -12,7 +12,7 @@ namespace SELDAVIK.MP85AToolkit
     /// </summary>
     public class ToleranceBand
     {
-        public const int MaxPairs = ObjectTable.BAND_MAX_POINTS / 2;
+        private const int MaxPairs = ObjectTable.BAND_MAX_POINTS / 2;
 
         private readonly MP85 mDevice;
 
@@ -79,7 +79,7 @@ namespace SELDAVIK.MP85AToolkit
     /// </summary>
     public class ClosedToleranceBand
     {
-        public const int MaxPoints = ObjectTable.BAND_MAX_POINTS;
+        private const int MaxPoints = ObjectTable.BAND_MAX_POINTS;
 
         /// <summary>Number of points; point k is at SubIndex k of SDO_XVALUE_1/SDO_YVALUE_1.</summary>
         public static readonly DefinitionUInt16 SDO_TOLBANDPOINTS = (DefinitionUInt16)ObjectTable.BAND_POINTS.Clone();

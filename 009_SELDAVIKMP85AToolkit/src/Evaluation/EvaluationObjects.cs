@@ -13,13 +13,11 @@ namespace SELDAVIK.MP85AToolkit
     /// </summary>
     internal static partial class ObjectTable
     {
-        // Evaluation results of the process object
-        public static readonly DefinitionUInt16 ALARM_REASON = new DefinitionUInt16(PROCESS, 5, RO);
+        // Evaluation mode of the process object
         public static readonly DefinitionUInt16 EVALUATION_MODE = new DefinitionUInt16(PROCESS, 50, RW);
 
         // Windows
         public const ushort WINDOW = 10561;
-        public const int WINDOW_COUNT = 11;
         public static readonly DefinitionUInt16 WIN_TYPE = new DefinitionUInt16(WINDOW, 1, RO);
         public static readonly DefinitionString WIN_NAME = new DefinitionString(WINDOW, 2, RW);
         /// <summary>Command object: WIN_CREATE, WIN_DELETE or WIN_APPLY.</summary>
@@ -52,8 +50,6 @@ namespace SELDAVIK.MP85AToolkit
         public static readonly DefinitionFloat WIN_Y_TOPLEFT = new DefinitionFloat(WINDOW, 23, RW);
         public static readonly DefinitionFloat WIN_X_TOPRIGHT = new DefinitionFloat(WINDOW, 24, RW);
         public static readonly DefinitionFloat WIN_Y_TOPRIGHT = new DefinitionFloat(WINDOW, 25, RW);
-        // Results of the last process (sub 30: result bits, 32..41: mean/min/max of the points inside)
-        public static readonly DefinitionUInt16 WIN_RESULT = new DefinitionUInt16(WINDOW, 30, RO);
         // Haptic (switch) parameters
         public static readonly DefinitionFloat WIN_SWITCH_FORCE_MIN = new DefinitionFloat(WINDOW, 43, RW);
         public static readonly DefinitionFloat WIN_SWITCH_BACKFORCE_MAX = new DefinitionFloat(WINDOW, 44, RW);
@@ -66,8 +62,6 @@ namespace SELDAVIK.MP85AToolkit
         public static readonly DefinitionFloat WIN_SWITCH_CLICKRATIO_MIN = new DefinitionFloat(WINDOW, 51, RW);
         public static readonly DefinitionFloat WIN_SWITCH_CLICKRATIO_MAX = new DefinitionFloat(WINDOW, 52, RW);
         public static readonly DefinitionUInt16 WIN_SWITCH_EVALUATION_TYPE = new DefinitionUInt16(WINDOW, 53, RW);
-        // Haptic results: 54..59 actuation/return force, difference force/distance, force/distance ratio, click ratio
-        public static readonly DefinitionUInt16 WIN_SWITCH_RESULT = new DefinitionUInt16(WINDOW, 60, RO);
         public static readonly DefinitionUInt16 WIN_SWITCHING_DIRECTION = new DefinitionUInt16(WINDOW, 61, RW);
         public static readonly DefinitionUInt16 WIN_SWITCHING_IGNORE_CHATTER = new DefinitionUInt16(WINDOW, 62, RW);
         public static readonly DefinitionInt16 WIN_SWITCH_INPUT = new DefinitionInt16(WINDOW, 63, RW);

@@ -45,8 +45,6 @@ namespace SELDAVIK.MP85AToolkit
         /// <summary>All mode bits of the flag word.</summary>
         internal const ushort ModeMask = (ushort)(enMode.WIN1 | enMode.SWITCHING | enMode.HAPTIKSWITCH);
 
-        public const ushort BASE_INDEX = ObjectTable.WINDOW;
-
         // Definitions of window 0 (the alarm window); window n is at Index + n.
         public static readonly DefinitionUInt16 SDO_TYPE_1 = (DefinitionUInt16)ObjectTable.WIN_TYPE.Clone();
         public static readonly DefinitionString SDO_NAME_1 = (DefinitionString)ObjectTable.WIN_NAME.Clone();

@@ -31,14 +31,14 @@ namespace MP85A
             bool ok = (mState & NOK) == 0;
             string number = (mProcessNumber % 1000000).ToString("000000", Inv);
             string stem = ((mState >> 12) & 0xFF).ToString("00", Inv) + number;
-            if (StoredLong(0x2505) != 0 || mResultFileName == null)
+            if (Long(0x2505, 0) != 0 || mResultFileName == null)
                 mResultFileName = stem + ".R85";
             DateTime now = DateTime.Now;
-            string curve = Selected(StoredLong(0x2501), ok) ? CurveText(ok, now) : null;
-            string result = Selected(StoredLong(0x2500), ok) ? "MP85RESULT=1\r\n" + ResultEntry(ok, now) : null;
+            string curve = Selected(Long(0x2501, 0), ok) ? CurveText(ok, now) : null;
+            string result = Selected(Long(0x2500, 0), ok) ? "MP85RESULT=1\r\n" + ResultEntry(ok, now) : null;
             string curveName = stem + (ok ? ".C85" : ".D85");
 
-            if (StoredLong(0x2504) == 1)
+            if (Long(0x2504, 0) == 1)
             {
                 string dir = Path.Combine(CardDir, "VOLATILE");
                 Directory.CreateDirectory(dir);
@@ -61,7 +61,7 @@ namespace MP85A
                 string folder = Path.Combine(main, CurveFolder(stem));
                 Directory.CreateDirectory(folder);
                 File.WriteAllText(Path.Combine(folder, curveName), curve, Encoding.ASCII);
-                long code = StoredLong(0x2506);
+                long code = Long(0x2506, 0);
                 int limit = code >= 0 && code < CurveLimits.Length ? CurveLimits[code] : 0;
                 if (limit > 0 && mProcessNumber > limit)
                     DeleteCurve(mProcessNumber - (uint)limit);
@@ -115,12 +115,6 @@ namespace MP85A
                 case 3: return false;
             }
             return true;
-        }
-
-        private long StoredLong(int index)
-        {
-            object v = Stored(index, 0);
-            return v is long ? (long)v : v is float ? (long)(float)v : 0;
         }
 
         private string StoredText(int index, int sub)

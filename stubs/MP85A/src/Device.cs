@@ -16,7 +16,6 @@ namespace MP85A
     public partial class Device
     {
         // State word bits
-        public const ushort STANDBY = 0x0001;
         public const ushort RUN = 0x0002;
         public const ushort OK = 0x1000;
         public const ushort NOK = 0x2000;
@@ -176,7 +175,7 @@ namespace MP85A
         private void WriteObject(int index, int sub, object value)
         {
             long n = value is string ? 0 : Convert.ToInt64(value, Inv);
-            if (EvaluationCommand(index, sub, value))
+            if (EvaluationCommand(index, sub, n))
                 return;
             switch (index)
             {
@@ -352,7 +351,7 @@ namespace MP85A
                     x[i] = (float)(s + noise * (mRandom.NextDouble() - 0.5));
                     y[i] = (float)(force + 10 * noise * (mRandom.NextDouble() - 0.5));
                 }
-                Reduce(ref x, ref y, Dbl(0x2950, 23), Dbl(0x2950, 24));
+                Reduce(ref x, ref y, StoredFloat(0x2950, 23), StoredFloat(0x2950, 24));
                 mCurveX = x;
                 mCurveY = y;
                 mCycleStart = DateTime.Now;

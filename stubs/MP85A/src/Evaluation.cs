@@ -79,11 +79,10 @@ namespace MP85A
         }
 
         /// <summary>Carries out a window command; false when the write is not one.</summary>
-        private bool EvaluationCommand(int index, int sub, object value)
+        private bool EvaluationCommand(int index, int sub, long command)
         {
             if (sub != W_COMMAND || index < WIN || index > WIN_LAST_TOLERANCE)
                 return false;
-            long command = value is string ? 0 : Convert.ToInt64(value);
             if (command == 3)
             {
                 if (Long(BAND_POINTS, 0) > BAND_MAX)
@@ -129,11 +128,6 @@ namespace MP85A
             return v == null || v is string ? 0 : Convert.ToInt64(v);
         }
 
-        private double Dbl(int index, int sub)
-        {
-            return StoredFloat(index, sub);
-        }
-
         private void SetFloat(int index, int sub, double value)
         {
             mParams[Key(index, sub)] = (float)value;
@@ -166,8 +160,8 @@ namespace MP85A
         /// <summary>0, or 11..14 (x too big/small, y too big/small) for the first point outside the alarm window.</summary>
         private long AlarmReason(float[] x, float[] y)
         {
-            double left = Dbl(WIN, W_X_TOPLEFT), top = Dbl(WIN, W_Y_TOPLEFT);
-            double right = Dbl(WIN, W_X_BOTTOMRIGHT), bottom = Dbl(WIN, W_Y_BOTTOMRIGHT);
+            double left = StoredFloat(WIN, W_X_TOPLEFT), top = StoredFloat(WIN, W_Y_TOPLEFT);
+            double right = StoredFloat(WIN, W_X_BOTTOMRIGHT), bottom = StoredFloat(WIN, W_Y_BOTTOMRIGHT);
             if (left == right && top == bottom)
                 return 0;
             for (int i = 0; i < x.Length; i++)
@@ -206,15 +200,15 @@ namespace MP85A
         {
             return new double[][]
             {
-                new double[] { Dbl(w, W_X_TOPLEFT), Dbl(w, W_Y_TOPLEFT) },
-                new double[] { Dbl(w, W_X_TOPRIGHT), Dbl(w, W_Y_TOPRIGHT) },
-                new double[] { Dbl(w, W_X_BOTTOMRIGHT), Dbl(w, W_Y_BOTTOMRIGHT) },
-                new double[] { Dbl(w, W_X_BOTTOMLEFT), Dbl(w, W_Y_BOTTOMLEFT) }
+                new double[] { StoredFloat(w, W_X_TOPLEFT), StoredFloat(w, W_Y_TOPLEFT) },
+                new double[] { StoredFloat(w, W_X_TOPRIGHT), StoredFloat(w, W_Y_TOPRIGHT) },
+                new double[] { StoredFloat(w, W_X_BOTTOMRIGHT), StoredFloat(w, W_Y_BOTTOMRIGHT) },
+                new double[] { StoredFloat(w, W_X_BOTTOMLEFT), StoredFloat(w, W_Y_BOTTOMLEFT) }
             };
         }
 
         /// <summary>Result of the curve's passage through a window.</summary>
-        public struct Passage
+        private struct Passage
         {
             /// <summary>First point inside; -1 when the curve never enters.</summary>
             public int Entry;
@@ -226,7 +220,7 @@ namespace MP85A
         }
 
         /// <summary>How the curve passes the polygon (corners in order; edge i runs from corner i to i+1, sides[i] names it).</summary>
-        public static Passage Pass(double[][] poly, int[] sides, float[] x, float[] y)
+        private static Passage Pass(double[][] poly, int[] sides, float[] x, float[] y)
         {
             Passage p = new Passage();
             p.Entry = -1;
@@ -258,7 +252,7 @@ namespace MP85A
         }
 
         /// <summary>Passes when the side taken is allowed (NONE only when NONE is set).</summary>
-        public static bool SideAllowed(int side, int allowed)
+        private static bool SideAllowed(int side, int allowed)
         {
             return side == SIDE_NONE ? allowed == SIDE_NONE : (side & allowed) != 0;
         }
@@ -364,14 +358,14 @@ namespace MP85A
                 SetFloat(w, W_HAPTIC_VALUES + k, values[k]);
             long type = Long(w, W_SWITCH_TYPE);
             int bits = 0;
-            if ((type & 0x01) != 0 && fa < Dbl(w, W_SWITCH_LIMITS))
+            if ((type & 0x01) != 0 && fa < StoredFloat(w, W_SWITCH_LIMITS))
                 bits |= 0x01;
-            if ((type & 0x02) != 0 && fr > Dbl(w, W_SWITCH_LIMITS + 1))
+            if ((type & 0x02) != 0 && fr > StoredFloat(w, W_SWITCH_LIMITS + 1))
                 bits |= 0x02;
             for (int k = 2; k < 6; k++)
             {
                 long bit = 1L << k;
-                double min = Dbl(w, W_SWITCH_LIMITS + 2 * k - 2), max = Dbl(w, W_SWITCH_LIMITS + 2 * k - 1);
+                double min = StoredFloat(w, W_SWITCH_LIMITS + 2 * k - 2), max = StoredFloat(w, W_SWITCH_LIMITS + 2 * k - 1);
                 if ((type & bit) != 0 && (values[k] < min || values[k] > max))
                     bits |= (int)bit;
             }
@@ -384,7 +378,7 @@ namespace MP85A
             int n = (int)Math.Min(Long(BAND_POINTS, 0), BAND_MAX);
             double[][] points = new double[n][];
             for (int k = 1; k <= n; k++)
-                points[k - 1] = new double[] { Dbl(BAND_X, k), Dbl(BAND_Y, k) };
+                points[k - 1] = new double[] { StoredFloat(BAND_X, k), StoredFloat(BAND_Y, k) };
             return points;
         }
 
@@ -405,7 +399,7 @@ namespace MP85A
         }
 
         /// <summary>True when every point whose X both lines span lies between them, and there is such a point.</summary>
-        public static bool InsideBand(double[][] lower, double[][] upper, float[] x, float[] y)
+        private static bool InsideBand(double[][] lower, double[][] upper, float[] x, float[] y)
         {
             double from = Math.Max(Min(lower, 0), Min(upper, 0));
             double to = Math.Min(Max(lower, 0), Max(upper, 0));
@@ -430,7 +424,7 @@ namespace MP85A
         }
 
         /// <summary>True when every point whose X the polygon spans lies inside it, and there is such a point.</summary>
-        public static bool InsidePolygonBand(double[][] poly, float[] x, float[] y)
+        private static bool InsidePolygonBand(double[][] poly, float[] x, float[] y)
         {
             double from = Min(poly, 0), to = Max(poly, 0);
             bool seen = false;

@@ -10,19 +10,17 @@ namespace MP85A
 {
     public static class Program
     {
-        /// <summary>MP85A.exe [--card dir] [--port n] [--cycle seconds] address...</summary>
+        /// <summary>MP85A.exe [--card dir] [--cycle seconds] address...</summary>
         public static int Main(string[] args)
         {
             string card = Path.Combine(Path.GetTempPath(), "MP85A-card");
-            int port = 4020;
+            const int port = 4020;
             double cycle = 3;
             List<IPAddress> addresses = new List<IPAddress>();
             for (int i = 0; i < args.Length; i++)
             {
                 if (args[i] == "--card" && i + 1 < args.Length)
                     card = args[++i];
-                else if (args[i] == "--port" && i + 1 < args.Length)
-                    port = int.Parse(args[++i]);
                 else if (args[i] == "--cycle" && i + 1 < args.Length)
                     cycle = double.Parse(args[++i], System.Globalization.CultureInfo.InvariantCulture);
                 else
