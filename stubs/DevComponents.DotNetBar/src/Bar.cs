@@ -1,5 +1,6 @@
 // Stand-in for the third-party control library DevComponents.DotNetBar: a menu, tool or status
 // bar. It is a WinForms ToolStrip whose strip items are built from the Bar's own Items.
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -78,15 +79,14 @@ namespace DevComponents.DotNetBar
 
         private void StretchLabels()
         {
-            int stretched = 0;
+            List<ToolStripItem> stretched = new List<ToolStripItem>();
             int used = Padding.Horizontal + 2;
             foreach (BaseItem item in mItems.List)
             {
                 LabelItem label = item as LabelItem;
-                bool stretch = label != null && label.Stretch && label.Visible && label.mStripItem != null;
-                if (stretch)
+                if (label != null && label.Stretch && label.Visible && label.mStripItem != null)
                 {
-                    stretched++;
+                    stretched.Add(label.mStripItem);
                 }
                 else if (item.mStripItem != null && item.Visible)
                 {
@@ -97,20 +97,11 @@ namespace DevComponents.DotNetBar
                     used += item.mSeparator.Width + item.mSeparator.Margin.Horizontal;
                 }
             }
-            if (stretched == 0)
+            foreach (ToolStripItem stripItem in stretched)
             {
-                return;
-            }
-            foreach (BaseItem item in mItems.List)
-            {
-                LabelItem label = item as LabelItem;
-                if (label != null && label.Stretch && label.Visible && label.mStripItem != null)
-                {
-                    ToolStripItem stripItem = label.mStripItem;
-                    int width = (DisplayRectangle.Width - used) / stretched - stripItem.Margin.Horizontal;
-                    stripItem.AutoSize = false;
-                    stripItem.Size = new Size(width < 20 ? 20 : width, stripItem.Height);
-                }
+                int width = (DisplayRectangle.Width - used) / stretched.Count - stripItem.Margin.Horizontal;
+                stripItem.AutoSize = false;
+                stripItem.Size = new Size(width < 20 ? 20 : width, stripItem.Height);
             }
         }
     }

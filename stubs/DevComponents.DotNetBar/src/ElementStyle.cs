@@ -33,10 +33,9 @@ namespace DevComponents.DotNetBar
             }
         }
 
-        /// <summary>Fills the background (BackColor1 to BackColor2) and draws the border; false when no background colour is set.</summary>
-        internal bool Paint(Graphics g, Rectangle r)
+        /// <summary>Fills the background (BackColor1 to BackColor2), if a background colour is set, and draws the border.</summary>
+        internal void Paint(Graphics g, Rectangle r)
         {
-            bool painted = false;
             if (r.Width > 0 && r.Height > 0 && !BackColor1.Color.IsEmpty)
             {
                 Color c2 = BackColor2.Color.IsEmpty ? BackColor1.Color : BackColor2.Color;
@@ -44,13 +43,11 @@ namespace DevComponents.DotNetBar
                 {
                     g.FillRectangle(brush, r);
                 }
-                painted = true;
             }
             PaintBorder(g, r);
-            return painted;
         }
 
-        internal void PaintBorder(Graphics g, Rectangle r)
+        private void PaintBorder(Graphics g, Rectangle r)
         {
             if (!mHasBorder || r.Width <= 0 || r.Height <= 0)
             {

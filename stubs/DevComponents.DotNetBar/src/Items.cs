@@ -489,25 +489,19 @@ namespace DevComponents.DotNetBar
         public int Minimum
         {
             get { return mMinimum; }
-            set { mMinimum = value; mValue = Clamp(mValue); OnItemChanged(); }
+            set { mMinimum = value; mValue = Controls.ProgressBarX.Clamp(mValue, mMinimum, mMaximum); OnItemChanged(); }
         }
 
         public int Maximum
         {
             get { return mMaximum; }
-            set { mMaximum = value; mValue = Clamp(mValue); OnItemChanged(); }
+            set { mMaximum = value; mValue = Controls.ProgressBarX.Clamp(mValue, mMinimum, mMaximum); OnItemChanged(); }
         }
 
         public int Value
         {
             get { return mValue; }
-            set { mValue = Clamp(value); OnItemChanged(); }
-        }
-
-        private int Clamp(int value)
-        {
-            int max = Math.Max(mMinimum, mMaximum);
-            return Math.Min(Math.Max(value, mMinimum), max);
+            set { mValue = Controls.ProgressBarX.Clamp(value, mMinimum, mMaximum); OnItemChanged(); }
         }
 
         internal override ToolStripItem CreateStripItem(bool inMenu)

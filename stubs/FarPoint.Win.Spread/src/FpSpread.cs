@@ -174,7 +174,7 @@ namespace FarPoint.Win.Spread
         /// </summary>
         public int GetOwnerPrintPageCount(Graphics g, Rectangle rect, int sheetIndex)
         {
-            return PrintPageStarts(mSheets[sheetIndex], rect).Count;
+            return PrintPageStarts(mSheets[sheetIndex], rect, g).Count;
         }
 
         /// <summary>
@@ -183,7 +183,7 @@ namespace FarPoint.Win.Spread
         public void OwnerPrintDraw(Graphics g, Rectangle rect, int sheetIndex, int pageNumber)
         {
             SheetView sheet = mSheets[sheetIndex];
-            List<int> starts = PrintPageStarts(sheet, rect);
+            List<int> starts = PrintPageStarts(sheet, rect, g);
             if (pageNumber < 1 || pageNumber > starts.Count)
                 return;
             GridLayout layout = BuildLayout(sheet, rect, starts[pageNumber - 1], 0, false, g);
@@ -418,21 +418,17 @@ namespace FarPoint.Win.Spread
             }
         }
 
-        private List<int> PrintPageStarts(SheetView sheet, Rectangle rect)
+        private List<int> PrintPageStarts(SheetView sheet, Rectangle rect, Graphics g)
         {
             List<int> starts = new List<int>();
-            using (Bitmap bmp = new Bitmap(1, 1))
-            using (Graphics g = Graphics.FromImage(bmp))
+            int row = 0;
+            do
             {
-                int row = 0;
-                do
-                {
-                    starts.Add(row);
-                    GridLayout layout = BuildLayout(sheet, rect, row, 0, false, g);
-                    row += Math.Max(1, layout.Rows.Count);
-                }
-                while (row < sheet.RowCount);
+                starts.Add(row);
+                GridLayout layout = BuildLayout(sheet, rect, row, 0, false, g);
+                row += Math.Max(1, layout.Rows.Count);
             }
+            while (row < sheet.RowCount);
             return starts;
         }
 

@@ -32,7 +32,7 @@ namespace FarPoint.Win.Spread
 
         public SheetView()
         {
-            mCells = new Cells(this, mRows);
+            mCells = new Cells(mRows);
             mColumnsView = new Columns(mColumns);
             mRowsView = new Rows(mRows);
             mColumnHeader = new ColumnHeader(this);
@@ -365,12 +365,10 @@ namespace FarPoint.Win.Spread
     /// </summary>
     public class Cells
     {
-        private readonly SheetView mSheet;
         private readonly List<Row> mRows;
 
-        internal Cells(SheetView sheet, List<Row> rows)
+        internal Cells(List<Row> rows)
         {
-            mSheet = sheet;
             mRows = rows;
         }
 
@@ -426,11 +424,8 @@ namespace FarPoint.Win.Spread
             get { return mRangeOwner != null ? First().Value : mValue; }
             set
             {
-                if (mRangeOwner != null)
-                {
-                    ForEach(c => c.Value = value);
+                if (ForRange(c => c.Value = value))
                     return;
-                }
                 BeforeContentChange();
                 mValue = value;
                 mRow.mSheet.Changed();
@@ -451,11 +446,8 @@ namespace FarPoint.Win.Spread
             }
             set
             {
-                if (mRangeOwner != null)
-                {
-                    ForEach(c => c.Text = value);
+                if (ForRange(c => c.Text = value))
                     return;
-                }
                 BeforeContentChange();
                 object parsed = value;
                 BaseCellType type = CellType;
@@ -471,11 +463,8 @@ namespace FarPoint.Win.Spread
             get { return mRangeOwner != null ? First().BackColor : mBackColor; }
             set
             {
-                if (mRangeOwner != null)
-                {
-                    ForEach(c => c.BackColor = value);
+                if (ForRange(c => c.BackColor = value))
                     return;
-                }
                 mBackColor = value;
                 mRow.mSheet.Changed();
             }
@@ -486,11 +475,8 @@ namespace FarPoint.Win.Spread
             get { return mRangeOwner != null ? First().ForeColor : mForeColor; }
             set
             {
-                if (mRangeOwner != null)
-                {
-                    ForEach(c => c.ForeColor = value);
+                if (ForRange(c => c.ForeColor = value))
                     return;
-                }
                 mForeColor = value;
                 mRow.mSheet.Changed();
             }
@@ -504,11 +490,8 @@ namespace FarPoint.Win.Spread
             get { return mRangeOwner != null ? First().Locked : (mLocked ?? false); }
             set
             {
-                if (mRangeOwner != null)
-                {
-                    ForEach(c => c.Locked = value);
+                if (ForRange(c => c.Locked = value))
                     return;
-                }
                 mLocked = value;
                 mRow.mSheet.StructureChanged();
             }
@@ -519,11 +502,8 @@ namespace FarPoint.Win.Spread
         /// </summary>
         public void ResetBackColor()
         {
-            if (mRangeOwner != null)
-            {
-                ForEach(c => c.ResetBackColor());
+            if (ForRange(c => c.ResetBackColor()))
                 return;
-            }
             mBackColor = Color.Empty;
             mRow.mSheet.Changed();
         }
@@ -549,13 +529,19 @@ namespace FarPoint.Win.Spread
             return mRangeOwner[mRow1, mColumn1];
         }
 
-        private void ForEach(Action<Cell> action)
+        /// <summary>
+        /// For a range: applies the action to each of its cells and returns true.
+        /// </summary>
+        private bool ForRange(Action<Cell> action)
         {
+            if (mRangeOwner == null)
+                return false;
             for (int r = mRow1; r <= mRow2; r++)
             {
                 for (int c = mColumn1; c <= mColumn2; c++)
                     action(mRangeOwner[r, c]);
             }
+            return true;
         }
     }
 
@@ -586,7 +572,6 @@ namespace FarPoint.Win.Spread
         private float mWidth = 60;
         private BaseCellType mCellType;
         private CellHorizontalAlignment mHorizontalAlignment;
-        private CellVerticalAlignment mVerticalAlignment;
         private bool mLocked;
         private bool mVisible = true;
         internal Color mBackColor = Color.Empty;
@@ -627,15 +612,10 @@ namespace FarPoint.Win.Spread
             }
         }
 
-        public CellVerticalAlignment VerticalAlignment
-        {
-            get { return mVerticalAlignment; }
-            set
-            {
-                mVerticalAlignment = value;
-                mSheet.Changed();
-            }
-        }
+        /// <summary>
+        /// Stored only: cell content is always centred vertically.
+        /// </summary>
+        public CellVerticalAlignment VerticalAlignment { get; set; }
 
         public bool Locked
         {
@@ -807,7 +787,7 @@ namespace FarPoint.Win.Spread
         {
             mSheet = sheet;
             mRows.Add(new Row(sheet, true));
-            mCells = new Cells(sheet, mRows);
+            mCells = new Cells(mRows);
             mRowsView = new Rows(mRows);
         }
 

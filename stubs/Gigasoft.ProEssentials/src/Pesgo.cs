@@ -135,13 +135,8 @@ namespace Gigasoft.ProEssentials
             using (StringFormat right = new StringFormat { Alignment = StringAlignment.Far, LineAlignment = StringAlignment.Center })
             {
                 double step = TickStep(XMin, XMax);
-                for (int n = 0; n <= MaxTicks; n++)
+                foreach (double v in Ticks(XMin, XMax, step))
                 {
-                    double v = Math.Ceiling(XMin / step) * step + n * step;
-                    if (v > XMax + step * 1e-6)
-                    {
-                        break;
-                    }
                     float px = MapX(area, v);
                     g.DrawLine(grid, px, area.Top, px, area.Bottom);
                     g.DrawString(FormatValue(v, step, mPeGrid.Option.AxisNumericFormatX), font, Brushes.Black, px, area.Bottom + 3, center);
@@ -149,13 +144,8 @@ namespace Gigasoft.ProEssentials
                 g.DrawString(XAxisLabel ?? "", font, Brushes.Black, area.X + area.Width / 2, area.Bottom + lineHeight + 5, center);
 
                 step = TickStep(YMin, YMax);
-                for (int n = 0; n <= MaxTicks; n++)
+                foreach (double v in Ticks(YMin, YMax, step))
                 {
-                    double v = Math.Ceiling(YMin / step) * step + n * step;
-                    if (v > YMax + step * 1e-6)
-                    {
-                        break;
-                    }
                     float py = MapY(area, v);
                     g.DrawLine(grid, area.Left, py, area.Right, py);
                     g.DrawString(FormatValue(v, step, mPeGrid.Option.AxisNumericFormatY), font, Brushes.Black, area.Left - 3, py, right);
@@ -173,13 +163,8 @@ namespace Gigasoft.ProEssentials
                 {
                     // The top scale spans the same pixels as the bottom one, with its own values.
                     step = TickStep(TopXMin, TopXMax);
-                    for (int n = 0; n <= MaxTicks; n++)
+                    foreach (double v in Ticks(TopXMin, TopXMax, step))
                     {
-                        double v = Math.Ceiling(TopXMin / step) * step + n * step;
-                        if (v > TopXMax + step * 1e-6)
-                        {
-                            break;
-                        }
                         float px = area.Left + (float)((v - TopXMin) / (TopXMax - TopXMin) * area.Width);
                         g.DrawLine(Pens.Black, px, area.Top - 3, px, area.Top);
                         g.DrawString(FormatValue(v, step, mPeGrid.Option.AxisNumericFormatX), font, Brushes.Black, px, area.Top - lineHeight - 1, center);
@@ -331,6 +316,22 @@ namespace Gigasoft.ProEssentials
                 return 0;
             }
             return (float)Math.Max(-100000, Math.Min(100000, pixel));
+        }
+
+        /// <summary>The tick values from min to max at the given step, at most MaxTicks + 1 of them.</summary>
+        private static List<double> Ticks(double min, double max, double step)
+        {
+            List<double> ticks = new List<double>();
+            for (int n = 0; n <= MaxTicks; n++)
+            {
+                double v = Math.Ceiling(min / step) * step + n * step;
+                if (v > max + step * 1e-6)
+                {
+                    break;
+                }
+                ticks.Add(v);
+            }
+            return ticks;
         }
 
         /// <summary>A step of 1, 2 or 5 times a power of ten that gives about five to ten ticks.</summary>
