@@ -28,11 +28,6 @@ namespace SELDAVIK.UserControlsForMonitor
             Cursor = Cursors.Hand;
         }
 
-        public DeviceWorker DeviceWorker
-        {
-            get { return mDeviceWorker; }
-        }
-
         public bool Selected
         {
             get { return mSelected; }

@@ -74,13 +74,9 @@ namespace SELDAVIK.UserControlsForMonitor
             ShowDevice();
         }
 
-        /// <summary>Reads the units and names again and scales the curve to them.</summary>
+        /// <summary>Draws the curve anew, scaled to the units and names read last (UpdateUI(true) reads them).</summary>
         public void UpdateScaling()
         {
-            if (mDeviceWorker != null)
-            {
-                mDeviceWorker.RefreshSettings();
-            }
             mShownCurve = null;
             ShowDevice();
         }

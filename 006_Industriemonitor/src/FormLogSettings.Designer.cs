@@ -56,15 +56,17 @@ namespace Industriemonitor
             this.tbTargetDir.Text = this.tbTargetDir.Text.Replace("\n", "");
             this.tbTargetDir.Text = this.tbTargetDir.Text.Replace("\r", "");  
             openFileDialog1.CheckFileExists = false;
-            openFileDialog1.InitialDirectory = System.IO.Path.GetDirectoryName(this.tbTargetDir.Text);
+            openFileDialog1.InitialDirectory = this.tbTargetDir.Text;
             openFileDialog1.Multiselect = false;
             openFileDialog1.FileName = this.tbTargetDir.Text;
 
-            if ( ! System.IO.Directory.Exists(openFileDialog1.InitialDirectory))
+            if ( ! System.IO.File.Exists(this.tbTargetDir.Text))
             {
                 openFileDialog1.InitialDirectory = "";
                 openFileDialog1.FileName = "";
             }
+            else
+                openFileDialog1.InitialDirectory = System.IO.Path.GetDirectoryName(this.tbTargetDir.Text);
 
             if (openFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 this.tbTargetDir.Text = openFileDialog1.FileName;

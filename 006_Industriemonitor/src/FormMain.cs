@@ -48,24 +48,16 @@ namespace Industriemonitor
 
         private Version mCustomizedVersion;
 
-        // Unit display strings and the device codes of the toolkit's Units, index by index.
+        // Unit display strings of the toolkit's Units: the index is the device code.
         private readonly string[] mUnitStrings = new string[]
         {
             "mV/V", "V", "mA", "mm", "µm", "m", "N", "kN", "Nm", "kg", "bar", "°", "%", "Inc"
         };
-        private readonly ushort[] mUnitCodes = new ushort[]
-        {
-            0, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13
-        };
 
-        // Low-pass filter display strings and the device codes of the toolkit's FilterFrequencies.
+        // Low-pass filter display strings of the toolkit's FilterFrequencies: the index is the device code.
         private readonly string[] mFrequencyStrings = new string[]
         {
             "Off", "1 Hz", "2 Hz", "5 Hz", "10 Hz", "20 Hz", "50 Hz", "100 Hz", "200 Hz", "500 Hz", "1000 Hz"
-        };
-        private readonly ushort[] mFrequencyCodes = new ushort[]
-        {
-            0, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10
         };
 
         /// <summary>
@@ -181,7 +173,7 @@ namespace Industriemonitor
         /// <summary>
         /// A device worker for each address of the IPList setting ("#ip1#ip2").
         /// </summary>
-        public void ConnectDevices()
+        private void ConnectDevices()
         {
             userControlMULTIMonitor1.SetDevices(Properties.Settings.Default.IPList.Split('#'));
         }
@@ -201,7 +193,6 @@ namespace Industriemonitor
         public void UpdateAllMonitors()
         {
             userControlMULTIMonitor1.UpdateOverview();
-            userControlMULTIMonitor1.EasyMonitor.UpdateUI(true);
         }
 
         /// <summary>
@@ -397,7 +388,7 @@ namespace Industriemonitor
         /// </summary>
         public int GetUnitIndexFromCode(ushort code)
         {
-            return Array.IndexOf(mUnitCodes, code);
+            return code < mUnitStrings.Length ? code : -1;
         }
 
         /// <summary>
@@ -410,7 +401,7 @@ namespace Industriemonitor
             {
                 throw new ArgumentException("Unknown unit: " + s, "s");
             }
-            return mUnitCodes[index];
+            return (ushort)index;
         }
 
         public string[] FrequencyStrings
@@ -426,7 +417,7 @@ namespace Industriemonitor
         /// </summary>
         public int GetFrequencyIndexFromCode(ushort code)
         {
-            return Array.IndexOf(mFrequencyCodes, code);
+            return code < mFrequencyStrings.Length ? code : -1;
         }
 
         /// <summary>
@@ -439,7 +430,7 @@ namespace Industriemonitor
             {
                 throw new ArgumentException("Unknown filter frequency: " + s, "s");
             }
-            return mFrequencyCodes[index];
+            return (ushort)index;
         }
 
         /// <summary>

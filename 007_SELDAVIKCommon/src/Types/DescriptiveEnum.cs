@@ -29,12 +29,6 @@ namespace SELDAVIK.Common.Types
         public string Description { get { return description; } }
         public override string ToString() { return text; }
 
-        /// <summary>All instances declared by TEnum.</summary>
-        public static IList<TEnum> Values
-        {
-            get { EnsureDeclared(); lock (instances) return instances.ToArray(); }
-        }
-
         /// <summary>The instance with the given code; ArgumentException when TEnum has none.</summary>
         public static TEnum GetEnumFromCode(TCode code)
         {

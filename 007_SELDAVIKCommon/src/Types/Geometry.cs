@@ -44,19 +44,11 @@ namespace SELDAVIK.Common.Types
     }
 
     /// <summary>An axis-parallel window given by its top left and bottom right corners.</summary>
-    public class Rectangle : ICloneable
+    public class Rectangle
     {
         public Point TopLeft = new Point();
         public Point BottomRight = new Point();
         public string Name = "";
-
-        public object Clone()
-        {
-            Rectangle r = (Rectangle)MemberwiseClone();
-            r.TopLeft = (Point)TopLeft.Clone();
-            r.BottomRight = (Point)BottomRight.Clone();
-            return r;
-        }
     }
 
     /// <summary>A free window of four corners, with the sides a curve may enter and leave through.</summary>
