@@ -39,6 +39,7 @@ namespace Industriemonitor
             this.Controls.Add(this.textBoxContent);
             this.Controls.Add(this.buttonClose);
             this.CancelButton = this.buttonClose;
+            this.ActiveControl = this.buttonClose;
         }
 
         // The log may be open for writing by the logger: read it shared.
