@@ -103,9 +103,13 @@ namespace SELDAVIK.TouchKey
             mHost.ShowInTaskbar = false;
             mHost.StartPosition = FormStartPosition.Manual;
             mHost.Bounds = new Rectangle(area.Left, area.Bottom - Height, area.Width, Height);
-            mHost.Controls.Add(this);
             inputForm.FormClosing += delegate { ReturnHome(); };
+            // Shown first: added to a host without a window, a keyboard that has one already
+            // (from an earlier use) would stay in a hidden window of its own (Mono), keys unseen.
             mHost.Show(inputForm);
+            mHost.Controls.Add(this);
+            // Mono focuses a form it shows, ShowWithoutActivation or not: keys typed would be lost.
+            mActiveInput.Focus();
         }
 
         private void ReturnHome()

@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Windows.Forms;
 using Xunit;
 
@@ -42,6 +43,37 @@ namespace Touch.Tests
                 keyboard.Press(SELDAVIK.TouchKey.TouchKey.KeyEnter);
                 Assert.Null(keyboard.ActiveInput);
                 Assert.False(keyboard.Visible);
+            }
+        }
+
+        [Fact]
+        public void KeysShowOverSecondFormOnEveryUse()
+        {
+            using (var main = new Form { StartPosition = FormStartPosition.Manual, Bounds = new Rectangle(0, 0, 800, 600) })
+            using (var dialog = new Form { StartPosition = FormStartPosition.Manual, Bounds = new Rectangle(100, 100, 300, 200) })
+            {
+                var keyboard = new SELDAVIK.TouchKey.TouchKey { Dock = DockStyle.Bottom };
+                var box = new TextBox();
+                var box2 = new TextBox { Top = 40 };
+                main.Controls.Add(keyboard);
+                dialog.Controls.Add(box);
+                dialog.Controls.Add(box2);
+                main.Show();
+                dialog.Show(main);
+                // The keys lie in the host window over the bottom of the main form.
+                Point keys = main.PointToScreen(new Point(0, main.ClientSize.Height - keyboard.Height));
+
+                keyboard.ActiveInput = box;
+                Assert.Equal(keys, keyboard.PointToScreen(Point.Empty));
+                keyboard.Press(SELDAVIK.TouchKey.TouchKey.KeyEnter);
+                Assert.DoesNotContain(dialog.OwnedForms, f => f.Visible);
+
+                box2.Focus();
+                keyboard.ActiveInput = box2;
+                Assert.Equal(keys, keyboard.PointToScreen(Point.Empty));
+                Assert.True(box2.Focused);
+                keyboard.Press("7");
+                Assert.Equal("7", box2.Text);
             }
         }
     }
