@@ -79,6 +79,8 @@ namespace EasyTeach
             MP85File.C85Files.Clear();
             MP85File.NoOfActiveMP85Files = 0;
             MP85File.NoOfVisibleMP85Files = 0;
+            Analysis.MeanCurveX = new double[0];
+            Analysis.MeanCurveY = new double[0];
         }
 
         /// <summary>
@@ -207,11 +209,13 @@ namespace EasyTeach
         }
 
         /// <summary>
-        /// No help file ships with EasyTeach; says so.
+        /// Shows the help text Help/EasyTeach.txt beside the program; says so when it is missing.
         /// </summary>
         public static void ShowHelp(Form Owner, int HelpType)
         {
-            MessageBox.Show(Owner, "No help file is installed.", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            string file = Path.Combine(Path.Combine(Application.StartupPath, "Help"), "EasyTeach.txt");
+            string text = File.Exists(file) ? File.ReadAllText(file) : "No help file is installed.";
+            MessageBox.Show(Owner, text, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
     }
 }

@@ -161,7 +161,7 @@ namespace EasyTeach
             // Recomputes the mean curve and the file counters, which a project load changes after
             // the files were read.
             Analysis.CalcMeanGraph();
-            Globals.UpdateForms((int)Forms.frmFileList);
+            Globals.UpdateForms((int)Forms.frmFileList | (int)Forms.frmMeasData);
             UpdateForm();
             RaiseUpdateFrmMainMenu();
         }

@@ -78,6 +78,25 @@ namespace EasyTeach.Tests
         }
 
         [Fact]
+        public void NewAnalysisLeavesNoMeanCurve()
+        {
+            MP85File.C85Files.Add(new MP85File(WriteCurve("1.C85", "OK", "0;0", "1;10"), 1));
+            MP85File.C85Files.Add(new MP85File(WriteCurve("2.C85", "OK", "0;0", "1;20"), 2));
+
+            using (frmMain main = new frmMain())
+            using (new frmMeasGraph())
+            {
+                Call(main, "DoLoadFile", 1);
+                Assert.NotEmpty(Analysis.MeanCurveX);
+
+                Call(main, "DoNewAnalysis");
+            }
+
+            Assert.Empty(Analysis.MeanCurveX);
+            Assert.Empty(Analysis.MeanCurveY);
+        }
+
+        [Fact]
         public void ProjectXmlRoundTrip()
         {
             string curve = WriteCurve("p.C85", "OK", "0;0", "1;10");
