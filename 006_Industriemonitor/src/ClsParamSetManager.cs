@@ -47,6 +47,8 @@ namespace Industriemonitor
         public ClsParamSetManager(DeviceWorker DevWorker)
         {
             mDeviceWorker = DevWorker;
+            // The index is written into ApplicationData, which a new account under Mono lacks.
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData));
 
             // generate empty paramset array
             GenerateEmptyParamSet();

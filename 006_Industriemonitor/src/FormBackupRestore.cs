@@ -621,18 +621,8 @@ namespace Industriemonitor
                 return;
             if ((string)dataGridViewPCFiles.Rows[e.RowIndex].Tag == "up")
             {
-                //verzeichnis nach oben setzen.
-                if (lbPCPath.Text.LastIndexOf(@"\") == 2)//Z.B. C:\
-                {
-                    lbPCPath.Text = lbPCPath.Text.Substring(0, lbPCPath.Text.LastIndexOf(@"\") + 1);
-                }
-                else
-                {
-                    if (lbPCPath.Text.LastIndexOf(@"\") == 1)//Z.B. C:
-                        return;
-                    // Example: "C:\Data\Sub" becomes "C:\Data".
-                    lbPCPath.Text = lbPCPath.Text.Substring(0, lbPCPath.Text.LastIndexOf(@"\"));
-                }
+                //verzeichnis nach oben setzen. Z.B. "C:\Data" becomes "C:\", "/tmp/x" becomes "/tmp"; a root stays.
+                lbPCPath.Text = Path.GetDirectoryName(lbPCPath.Text) ?? lbPCPath.Text;
                 SelectedPCIndexes.Clear();
                 ReadPC(lbPCPath.Text);
                 return;

@@ -839,21 +839,8 @@ namespace Industriemonitor
             {
                 lblSelectedFileFromPC.Text = "";
 
-                // Go to parent directory
-                if (lbPCPath.Text.LastIndexOf(@"\") == 2)
-                {
-                    // A backslash at index 2 means the parent is the root, which keeps its
-                    // backslash: "C:\Data" becomes "C:\".
-                    lbPCPath.Text = lbPCPath.Text.Substring(0, lbPCPath.Text.LastIndexOf(@"\") + 1);
-                }
-                else
-                {
-                    if (lbPCPath.Text.LastIndexOf(@"\") == 1)
-                        return;
-
-                    // "C:\Data\Sets" becomes "C:\Data".
-                    lbPCPath.Text = lbPCPath.Text.Substring(0, lbPCPath.Text.LastIndexOf(@"\"));
-                }
+                // Go to parent directory: "C:\Data" becomes "C:\", "/tmp/x" becomes "/tmp"; a root stays.
+                lbPCPath.Text = Path.GetDirectoryName(lbPCPath.Text) ?? lbPCPath.Text;
                 ReadPC(lbPCPath.Text, cbFiletypes.SelectedItem.ToString());
             }
             else if ((string)dataGridViewPCFiles.Rows[e.RowIndex].Tag == "dir")

@@ -2388,8 +2388,9 @@ namespace Industriemonitor
         }
 
         /// <summary>
-        /// Goes one folder up from the typed path: "C:\Data\Run1" becomes "C:\Data", then "C:". A
-        /// path with no backslash, or whose only backslash is at position 0, is left unchanged.
+        /// Goes one folder up from the typed path: "C:\Data\Run1" becomes "C:\Data", then "C:", and
+        /// "/tmp/x" becomes "/tmp". A path with no separator of the platform, or whose only one is
+        /// at position 0, is left unchanged.
         /// </summary>
         private void btnUpDir_Click(object sender, EventArgs e)
         {
@@ -2397,9 +2398,10 @@ namespace Industriemonitor
             tbTargetDir.Text = tbTargetDir.Text.Replace("\n", "");
             tbTargetDir.Text = tbTargetDir.Text.Trim();
             mPath = tbTargetDir.Text;
-            if (mPath.LastIndexOf(@"\") > 0)
+            int sep = mPath.LastIndexOfAny(new[] { System.IO.Path.DirectorySeparatorChar, System.IO.Path.AltDirectorySeparatorChar });
+            if (sep > 0)
             {
-                mPath = mPath.Remove(mPath.LastIndexOf(@"\"));
+                mPath = mPath.Remove(sep);
             }
             tbTargetDir.Text = mPath;
             this.UpdateComplete();

@@ -251,6 +251,21 @@ namespace Industriemonitor.Tests
         }
 
         [Fact]
+        public void ParameterSets_OnAnAccountWithoutConfigFolder_IndexIsWritten_AndDotDotGoesOneFolderUp()
+        {
+            string config = Path.Combine(mRoot, "fresh", "config");
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", config);
+            using (FormManageDeviceSettings dialog = new FormManageDeviceSettings(mForm, "Parameter sets", ""))
+            {
+                Call(dialog, "FormManageDeviceSettings_Load", null, EventArgs.Empty);
+                Assert.True(File.Exists(Path.Combine(config, "Parsets.inf")));
+
+                Call(dialog, "dataGridViewPCFiles_CellDoubleClick", null, new DataGridViewCellEventArgs(1, Row(Field<DataGridView>(dialog, "dataGridViewPCFiles"), "..")));
+                Assert.Equal(mRoot, Field<Control>(dialog, "lbPCPath").Text);
+            }
+        }
+
+        [Fact]
         public void ParameterSets_ReadOnlyPermissions_HideEveryWritingControl()
         {
             using (FormManageDeviceSettings dialog = new FormManageDeviceSettings(mForm, "Load parameter set", "RRR"))
