@@ -34,9 +34,16 @@ namespace Industriemonitor
 
                     for (int u = 0; u < processes.Length; u++)
                     {
-                        if (processes[u].ProcessName == ProcessName)
+                        try
                         {
-                            Instances++;
+                            if (processes[u].ProcessName == ProcessName)
+                            {
+                                Instances++;
+                            }
+                        }
+                        catch (InvalidOperationException)
+                        {
+                            // The process ended during the scan, so it has no name to compare.
                         }
                     }
 
