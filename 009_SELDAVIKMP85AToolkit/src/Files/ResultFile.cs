@@ -22,6 +22,8 @@
 //   `index;subindex;value`: index and subindex decimal, value the rest of the line (integers
 //   decimal, floats in the "R" format, text as it is, line breaks replaced by blanks).
 // - State is OK or NOK; the state word itself is object 10576/2 (0x1000 OK, 0x2000 NOK).
+// - The physical units of X and Y, objects 9232/1 and 9232/2, are recorded as the unit's text
+//   (mV/V, V, mA, mm, um, m, N, kN, Nm, kg, bar, deg, %, Inc), not as the device's unit code.
 // - Lines outside entries (the "MP85RESULT=1" line) are skipped, so appending one result file
 //   to another gives a valid result file: the device and VolatileData add an entry that way.
 // - File name: the name of the curve file of the first process the file holds, with .R85

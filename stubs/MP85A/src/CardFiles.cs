@@ -22,6 +22,8 @@ namespace MP85A
         public const long TransferMemorySize = 4L * 1024 * 1024;
         /// <summary>Curves kept on the card per code of object 0x2506 (0 = no limit).</summary>
         private static readonly int[] CurveLimits = { 0, 1000, 2000, 5000, 10000, 20000 };
+        /// <summary>Text of each physical unit code (object 0x2410) as the result file records it.</summary>
+        private static readonly string[] UnitTexts = { "mV/V", "V", "mA", "mm", "um", "m", "N", "kN", "Nm", "kg", "bar", "deg", "%", "Inc" };
 
         private string mResultFileName;
 
@@ -158,6 +160,11 @@ namespace MP85A
             records[Key(0x2950, 27)] = StoredText(0x2950, 27);
             records[Key(0x2950, 28)] = mCurrentSet.ToString(Inv);
             records[Key(18193, 1)] = now.ToString("yyyy-MM-dd HH:mm:ss", Inv);
+            for (int sub = 1; sub <= 2; sub++)
+            {
+                long unit = Long(0x2410, sub);
+                records[Key(0x2410, sub)] = unit >= 0 && unit < UnitTexts.Length ? UnitTexts[unit] : unit.ToString(Inv);
+            }
             for (int sub = 1; sub <= 5; sub++)
             {
                 object v = SwitchingOperation(0, sub);
