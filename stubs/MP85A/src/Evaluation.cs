@@ -42,7 +42,7 @@ namespace MP85A
         private const int SIDE_NONE = 0, SIDE_LEFT = 1, SIDE_RIGHT = 2, SIDE_TOP = 4, SIDE_BOTTOM = 8;
         private const int BAND_POINTS = 0x2980, BAND_X = 0x2981, BAND_Y = 0x2982, BAND_MAX = 64;
 
-        /// <summary>Alarm and range windows that fit the simulated curve (and a band), in the active parameters and every flash set.</summary>
+        /// <summary>Alarm and range windows that fit the simulated curve (and a band), and the channels' 3 decimal places (as for mV/V), in the active parameters and every flash set.</summary>
         private void SetEvaluationDefaults()
         {
             SetEvaluationDefaults(mParams);
@@ -54,6 +54,8 @@ namespace MP85A
         {
             SetRectangle(p, WIN, -1f, 1000f, 11f, -50f);
             SetRectangle(p, WIN + 1, 0f, 950f, 10f, 0f);
+            p[Key(0x2407, 1)] = (long)3;
+            p[Key(0x2407, 2)] = (long)3;
             // The band memory is never empty: by default it holds the range window's outline
             // (2 pairs of the open band, 4 points of the closed band).
             float[,] band = { { 0f, 950f }, { 10f, 950f }, { 10f, 0f }, { 0f, 0f } };
