@@ -420,7 +420,10 @@ namespace Industriemonitor
                 // holds the old row, so programmatic fills do not mark rows.
                 if (this.lastSelectedIndex == clbParamSettings.SelectedIndex) clbParamSettings.SetItemCheckState(clbParamSettings.SelectedIndex, CheckState.Indeterminate);
                 pm.ParamSetInfos[clbParamSettings.SelectedIndex].FittingName = this.tbFittingPointtName.Text;
+                CheckState state = clbParamSettings.GetItemCheckState(clbParamSettings.SelectedIndex);
                 clbParamSettings.Items[clbParamSettings.SelectedIndex] = FormatParams(pm.ParamSetInfos[clbParamSettings.SelectedIndex]);
+                // Mono drops the check state of a replaced item, so the tick is set back.
+                clbParamSettings.SetItemCheckState(clbParamSettings.SelectedIndex, state);
             }
         }
 
@@ -430,7 +433,10 @@ namespace Industriemonitor
             {
                 if (this.lastSelectedIndex == clbParamSettings.SelectedIndex) clbParamSettings.SetItemCheckState(clbParamSettings.SelectedIndex, CheckState.Indeterminate);
                 pm.ParamSetInfos[clbParamSettings.SelectedIndex].FittingNumber = this.tbFittingPointNumber.Text;
+                CheckState state = clbParamSettings.GetItemCheckState(clbParamSettings.SelectedIndex);
                 clbParamSettings.Items[clbParamSettings.SelectedIndex] = FormatParams(pm.ParamSetInfos[clbParamSettings.SelectedIndex]);
+                // Mono drops the check state of a replaced item, so the tick is set back.
+                clbParamSettings.SetItemCheckState(clbParamSettings.SelectedIndex, state);
                 if (clbParamSettings.CheckedIndices.Count == 1) btnSaveCurrentFPInSelectedParametersets.Enabled = true;
             }
         }
