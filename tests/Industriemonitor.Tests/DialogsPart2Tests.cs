@@ -57,13 +57,13 @@ namespace Industriemonitor.Tests
             {
                 Assert.Equal(1, Field<ComboBox>(dialog, "cbLimitOnOffX").SelectedIndex);
                 Assert.Equal(0, Field<ComboBox>(dialog, "cbDirectionX").SelectedIndex);
-                Assert.Equal("5", Field<TextBox>(dialog, "tbLevelX").Text);
-                Assert.Equal("1", Field<TextBox>(dialog, "tbHysteresisX").Text);
+                Assert.Equal("5.000", Field<TextBox>(dialog, "tbLevelX").Text);
+                Assert.Equal("1.000", Field<TextBox>(dialog, "tbHysteresisX").Text);
                 Assert.Equal(0, Field<ComboBox>(dialog, "cbLimitOnOffY").SelectedIndex);
                 Select(dialog, "cbLimitValueNumber", 1);
                 Assert.Equal(1, Field<ComboBox>(dialog, "cbLimitOnOffY").SelectedIndex);
                 Assert.Equal(1, Field<ComboBox>(dialog, "cbUseInResult_Y").SelectedIndex);
-                Assert.Equal("300", Field<TextBox>(dialog, "tbLevelY").Text);
+                Assert.Equal("300.000", Field<TextBox>(dialog, "tbLevelY").Text);
             }
             Assert.Equal(SwitchDirections.BELOW, Device.ChannelX.LimitSwitches[0].Direction);
         }
@@ -97,8 +97,8 @@ namespace Industriemonitor.Tests
             }
             using (FormDataReduction dialog = new FormDataReduction(mForm))
             {
-                Assert.Equal("0", Field<TextBox>(dialog, "tbDeltaX").Text);
-                Assert.Equal("50", Field<TextBox>(dialog, "tbDeltaY").Text);
+                Assert.Equal("0.000", Field<TextBox>(dialog, "tbDeltaX").Text);
+                Assert.Equal("50.000", Field<TextBox>(dialog, "tbDeltaY").Text);
                 Assert.Equal("20", Field<TextBox>(dialog, "tbMaxMeasDurationInSec").Text);
             }
             mDevice.Cycle();
