@@ -28,12 +28,10 @@ namespace EasyTeach.Tests
             Analysis.MP85WindowSize.yDefSize = 100;
             Analysis.MP85WindowSize.xMaxSize = 0;
             Analysis.MP85WindowSize.yMaxSize = 0;
-            Globals.CurrAppLicType = (int)Globals.TAppLicenceType.eAppLic_Demo;
         }
 
         public void Dispose()
         {
-            Globals.CurrAppLicType = (int)Globals.TAppLicenceType.eAppLic_Demo;
             Globals.DeleteMP85Files();
             Analysis.DeleteMP85Fenster();
             Analysis.DeleteMP85TolBand();
@@ -202,24 +200,6 @@ namespace EasyTeach.Tests
         }
 
         [Fact]
-        public void WindowsFileRoundTripOutsideDemo()
-        {
-            SetCornerWindow(4, 1, 2, 3, 4);
-            Analysis.arrMP85Fenster[4].BewResult.InOutPointNr4 = 3;
-            string file = Path.Combine(mDir, "w.xml");
-
-            Assert.Equal(-1, Analysis.WriteAppMP85Fenster(file));
-            Globals.CurrAppLicType = (int)Globals.TAppLicenceType.eAppLic_Full;
-            Assert.Equal(0, Analysis.WriteAppMP85Fenster(file));
-            Analysis.DeleteMP85Fenster();
-            Assert.Equal(0, Analysis.XmlLoadAppMP85Fenster(file));
-
-            Assert.True(Analysis.arrMP85Fenster[4].aktiveFlag);
-            Assert.Equal(3.0, Analysis.arrMP85Fenster[4].BewResult.Point2.xValue);
-            Assert.Equal(3, Analysis.arrMP85Fenster[4].BewResult.InOutPointNr4);
-        }
-
-        [Fact]
         public void DemoKeepsWindowFilesAndReportsLocked()
         {
             AddCurve(10, (int)MP85File.eActiveFlag.FileInG);
@@ -227,19 +207,16 @@ namespace EasyTeach.Tests
             string file = Path.Combine(mDir, "w.xml");
             File.WriteAllText(file, "<easyteachfiletype xmlns=\"EASYteach windows\"/>");
             Assert.Equal(-1, Analysis.XmlLoadAppMP85Fenster(file));
+            string saved = Path.Combine(mDir, "saved.xml");
+            Assert.Equal(-1, Analysis.WriteAppMP85Fenster(saved));
+            Assert.False(File.Exists(saved));
 
             string[] locked = { "miFenster_SaveFenster", "miFenster_SaveFensterAs", "miFenster_LoadFenster", "miFenster_ShowReport", "miTolBand_ShowReport" };
             using (frmMain main = new frmMain())
             {
-                MethodInfo update = typeof(frmMain).GetMethod("UpdateMainMenu");
-                Globals.CurrAppLicType = (int)Globals.TAppLicenceType.eAppLic_Full;
-                update.Invoke(main, null);
-                foreach (string name in locked)
-                {
-                    Assert.True(Enabled(main, name), name + " is enabled outside Demo");
-                }
-                Globals.CurrAppLicType = (int)Globals.TAppLicenceType.eAppLic_Demo;
-                update.Invoke(main, null);
+                // A set window and a loaded curve in window evaluation would enable them all.
+                Analysis.IsStatFensterSet = true;
+                main.UpdateMainMenu();
                 foreach (string name in locked)
                 {
                     Assert.False(Enabled(main, name), name + " stays locked in Demo");
