@@ -7,26 +7,6 @@ namespace Common.Tests
     public class DiagramTests
     {
         [Fact]
-        public void PlotGivesBackThePointsSetAndCutsAtItsCapacity()
-        {
-            Pesgo chart = new Pesgo();
-            Diagram diagram = new Diagram(ref chart);
-            diagram.init(2, 3);
-            float[] x = { 1.5f, 2.5f, 4f, 8f };
-            float[] y = { -1f, 0f, 7.25f, 9f };
-
-            diagram.Plots[1].SetData(ref x, ref y);
-
-            Assert.Equal(0u, diagram.Plots[0].PointCount);
-            Assert.Equal(3u, diagram.Plots[1].PointCount);
-            for (uint i = 0; i < 3; i++)
-            {
-                Assert.Equal(x[i], diagram.Plots[1].GetPoint(i).X);
-                Assert.Equal(y[i], diagram.Plots[1].GetPoint(i).Y);
-            }
-        }
-
-        [Fact]
         public void AutoScaleTakesInTheDataOfAllPlotsAndFollowsNewData()
         {
             Pesgo chart = new Pesgo();

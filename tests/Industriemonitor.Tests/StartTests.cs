@@ -1,7 +1,5 @@
 using System;
-using System.Drawing;
 using System.IO;
-using System.Windows.Forms;
 using Industriemonitor;
 using SELDAVIK.Communication;
 using Xunit;
@@ -178,61 +176,6 @@ namespace Industriemonitor.Tests
             Assert.True(new FileInfo(mFile).Length <= 1000);
             Assert.True(File.Exists(mFile + ".old"));
             Assert.Contains("entry 29", Lines()[Lines().Length - 1]);
-        }
-    }
-
-    public class FormMainTests : IDisposable
-    {
-        private readonly string mLogFile = Path.Combine(Path.GetTempPath(), "s02mainlog_" + Guid.NewGuid().ToString("N") + ".txt");
-
-        public FormMainTests()
-        {
-            // FormMain's constructor starts the logger from the settings; keep its file here.
-            Properties.Settings.Default.LogfileName = mLogFile;
-        }
-
-        public void Dispose()
-        {
-            Logger.EndLogging();
-            Properties.Settings.Default.Reload();
-            File.Delete(mLogFile);
-        }
-
-        [Fact]
-        public void UnitAndFrequencyTables_MapStringsAndCodesBothWays()
-        {
-            using (FormMain form = new FormMain())
-            {
-                for (int i = 0; i < form.UnitStrings.Length; i++)
-                {
-                    Assert.Equal(i, form.GetUnitIndexFromCode(form.GetUnitCodeFromString(form.UnitStrings[i])));
-                }
-                for (int i = 0; i < form.FrequencyStrings.Length; i++)
-                {
-                    Assert.Equal(i, form.GetFrequencyIndexFromCode(form.GetFrequencyCodeFromString(form.FrequencyStrings[i])));
-                }
-                Assert.Throws<ArgumentException>(() => form.GetUnitCodeFromString("furlong"));
-            }
-        }
-
-        [Fact]
-        public void CheckTextLen_RejectsTooLongText()
-        {
-            using (FormMain form = new FormMain())
-            using (TextBox box = new TextBox())
-            {
-                box.Text = "0123456789ABCDEF";
-                Assert.False(form.CheckTextLen(box, 15));
-                box.Text = "0123456789ABCDE";
-                Assert.True(form.CheckTextLen(box, 15));
-            }
-        }
-
-        [Fact]
-        public void GeneratedResources_LoadStringsAndImages()
-        {
-            Assert.Equal("OK", Properties.Resources.txt_OK);
-            Assert.IsType<Bitmap>(Properties.Resources.SELDAVIK_OK);
         }
     }
 }

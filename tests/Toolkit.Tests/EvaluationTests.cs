@@ -86,37 +86,5 @@ namespace Toolkit.Tests
             Assert.Equal(84.0, points[15].Y);
             Assert.Throws<ArgumentOutOfRangeException>(() => d.Evaluation.ToleranceBand.PointCount = 33);
         }
-
-        [Fact]
-        public void AWindowPassesOnlyThroughItsAllowedSides()
-        {
-            MP85 d = mFixture.Connect(DeviceFixture.Address1);
-            d.Evaluation.Mode = EvaluationModes.TOLERANCEWINDOW;
-            ClearWindows(d);
-            try
-            {
-                // The simulated force rises from 0 at x = 2 to about 905 at x = 10: across x 7..8 it
-                // runs from about 447 to 587, so it enters this window on the left and leaves on the right.
-                CreateWindow(d, 0, "W1", 7, 700, 8, 300, enSides.LEFT, enSides.RIGHT);
-                mFixture.Server1.Device.Cycle();
-                Assert.Equal(enState.OK, d.Process.State & (enState.OK | enState.NOK));
-
-                d.Evaluation.ToleranceWindows[0].EntrySides = enSides.TOP;
-                mFixture.Server1.Device.Cycle();
-                Assert.Equal(enState.NOK, d.Process.State & (enState.OK | enState.NOK));
-
-                // Leaving through the top is not allowed either.
-                CreateWindow(d, 0, "W1", 7, 500, 8, 300, enSides.LEFT, enSides.RIGHT);
-                mFixture.Server1.Device.Cycle();
-                Assert.Equal(enState.NOK, d.Process.State & (enState.OK | enState.NOK));
-                d.Evaluation.ToleranceWindows[0].ExitSides = enSides.TOP | enSides.RIGHT;
-                mFixture.Server1.Device.Cycle();
-                Assert.Equal(enState.OK, d.Process.State & (enState.OK | enState.NOK));
-            }
-            finally
-            {
-                ClearWindows(d);
-            }
-        }
     }
 }

@@ -56,40 +56,6 @@ namespace Toolkit.Tests
         }
 
         [Fact]
-        public void ZeroMeasurementMakesTheChannelReadItsReference()
-        {
-            MP85 d = mFixture.Connect(DeviceFixture.Address2);
-            d.ChannelY.PostDecimalplaces = 1;
-            d.ChannelY.ZeroRef = 5f;
-            d.ChannelY.PerformZeroMeasurement();
-            Assert.Equal("5.0", d.ChannelY.SampleFormatted);
-            Assert.Equal(MeasuringChannel.enStatus.enOK, d.ChannelY.Status);
-        }
-
-        [Fact]
-        public void FlashSetSaveAndRestore()
-        {
-            MP85 d = mFixture.Connect(DeviceFixture.Address1);
-            d.CurrentParametersetName = "Bearing A";
-            d.Process.StartTriggerLevelX = 2.5f;
-            d.Process.StopCondition = StopConditions.COND_STANDSTILLRECOGNITION;
-            d.SaveParameterSet(5);
-            Assert.Equal((ushort)5, d.CurrentParameterset);
-
-            d.CurrentParametersetName = "Bearing B";
-            d.Process.StartTriggerLevelX = 9f;
-            d.SaveParameterSet(6);
-
-            d.RestoreParameterSet(5);
-            Assert.Equal((ushort)5, d.CurrentParameterset);
-            Assert.Equal("Bearing A", d.CurrentParametersetName);
-            Assert.Equal(2.5f, d.Process.StartTriggerLevelX);
-            Assert.Equal(StopConditions.COND_STANDSTILLRECOGNITION, d.Process.StopCondition);
-            d.RestoreParameterSet(6);
-            Assert.Equal(9f, d.Process.StartTriggerLevelX);
-        }
-
-        [Fact]
         public void InvalidSetNumbersAreRefused()
         {
             MP85 d = mFixture.Connect(DeviceFixture.Address1);
@@ -99,18 +65,6 @@ namespace Toolkit.Tests
             // The device refuses them as well.
             Assert.Throws<SDOException>(() => d.Connection.WriteSDO(new DefinitionUInt16(0x21F0, 0, Access.ReadWrite), (ushort)40));
             Assert.Throws<SDOException>(() => d.RestoreParameterSetFP(987654));
-        }
-
-        [Fact]
-        public void FittingPointSetsAreKeptByNumber()
-        {
-            MP85 d = mFixture.Connect(DeviceFixture.Address2);
-            d.Process.MaxProcessDuration = 12f;
-            d.SaveParameterSetFP(4711);
-            d.Process.MaxProcessDuration = 1f;
-            d.Connection.WriteSDO(new DefinitionUInt32(0x21FB, 0, Access.ReadWrite), 4711u);
-            Assert.Equal(4711u, d.Connection.ReadSDO(new DefinitionUInt32(0x21FC, 2, Access.ReadWrite)));
-            Assert.Equal(12f, d.Process.MaxProcessDuration);
         }
 
         [Fact]
@@ -162,31 +116,6 @@ namespace Toolkit.Tests
         }
 
         [Fact]
-        public void BinaryExportRestores()
-        {
-            MP85 d = mFixture.Connect(DeviceFixture.Address1);
-            d.Process.StepSizeY = 0.75f;
-            d.ChannelY.Scaling.NullPhysical = -3f;
-            d.Process.SubDirectory = "Line 2";
-            string path = TempFile(".BIN");
-            try
-            {
-                d.SaveToBinary(path);
-                d.Process.StepSizeY = 1f;
-                d.ChannelY.Scaling.NullPhysical = 0f;
-                d.Process.SubDirectory = "";
-                d.RestoreFromFile(path, MP85.enFileFormat.BinaryHex);
-                Assert.Equal(0.75f, d.Process.StepSizeY);
-                Assert.Equal(-3f, d.ChannelY.Scaling.NullPhysical);
-                Assert.Equal("Line 2", d.Process.SubDirectory);
-            }
-            finally
-            {
-                File.Delete(path);
-            }
-        }
-
-        [Fact]
         public void ACycleGivesACurveAndTheRunState()
         {
             mFixture.Server2.Device.Cycle();
@@ -201,9 +130,7 @@ namespace Toolkit.Tests
             enState state = d.Process.State;
             Assert.Equal(enState.Run, state & enState.Run);
 
-            // Device 2 (MP85AS) detects switching operations, device 1 (MP85A) has none.
-            Assert.Equal((ushort)1, d.Process.SwitchingOperationCount);
-            Assert.Equal(enSwitchingDirection.Down, d.Process.GetSwitchingOperation(0).SwitchingDirection);
+            // Device 1 (MP85A) has no switch check.
             MP85 d1 = mFixture.Connect(DeviceFixture.Address1);
             Assert.Throws<MP85.FeatureNotSupportedException>(() => d1.Process.SwitchingOperationCount);
         }

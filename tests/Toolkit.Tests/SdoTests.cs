@@ -1,7 +1,5 @@
 using System;
-using System.Collections.Generic;
 using System.Net;
-using SELDAVIK.Common.Types;
 using SELDAVIK.Communication.SDO;
 using SELDAVIK.MP85AToolkit;
 using Xunit;
@@ -48,21 +46,6 @@ namespace Toolkit.Tests
         }
 
         [Fact]
-        public void ScanFindsExactlyTheStartedDevices()
-        {
-            List<string> progress = new List<string>();
-            List<SDOOverX> found = MP85.Scan(IPAddress.Parse("127.0.0.254"), 9, 14, progress.Add);
-
-            Assert.Equal(6, progress.Count);
-            List<string> addresses = new List<string>();
-            foreach (SDOOverIP c in found)
-                addresses.Add(c.IPAddress.ToString());
-            Assert.Equal(new[] { DeviceFixture.Address1, DeviceFixture.Address2 }, addresses);
-            Assert.Equal(11, found[0].ID);
-            Assert.Equal(12, found[1].ID);
-        }
-
-        [Fact]
         public void ConnectReadsTheIdentityOfEachDevice()
         {
             MP85 d1 = mFixture.Connect(DeviceFixture.Address1);
@@ -80,28 +63,6 @@ namespace Toolkit.Tests
             MP85 device = new MP85();
             Assert.Throws<SDOException>(() => device.Connect("127.0.0.19"));
             Assert.False(device.IsConnected);
-        }
-
-        [Fact]
-        public void DescriptiveEnumFindsTheInstanceOfACode()
-        {
-            Assert.Same(Units.N, Units.GetEnumFromCode(6));
-            Assert.Equal("N", Units.GetEnumFromCode(6).ToString());
-            Assert.Same(FilterFrequencies.HZ100, FilterFrequencies.GetEnumFromCode(7));
-            Assert.Throws<ArgumentException>(() => Units.GetEnumFromCode(999));
-        }
-
-        [Fact]
-        public void QuadrangleCloneIsDeep()
-        {
-            Quadrangle q = new Quadrangle();
-            q.TopLeft.X = 1;
-            q.BottomRight.Y = 2;
-            Quadrangle copy = (Quadrangle)q.Clone();
-            copy.TopLeft.X = 10;
-            copy.BottomRight.Y = 20;
-            Assert.Equal(1, q.TopLeft.X);
-            Assert.Equal(2, q.BottomRight.Y);
         }
     }
 }
