@@ -10,7 +10,7 @@ namespace Industriemonitor.Tests
 {
     /// <summary>
     /// Data storage, backup/restore, parameter sets and fitting points driven through the dialogs'
-    /// own handlers against an in-process stand-in (127.0.0.82, cycles only when a test asks).
+    /// own handlers against an in-process stand-in (127.0.0.82, see StandInMonitor for its cycles).
     /// Parsets.inf goes to the test's own XDG_CONFIG_HOME (Mono's ApplicationData).
     /// </summary>
     public class DialogsPart3Tests : StandInMonitor

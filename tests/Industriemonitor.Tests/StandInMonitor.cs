@@ -12,9 +12,10 @@ using Xunit;
 namespace Industriemonitor.Tests
 {
     /// <summary>
-    /// An in-process stand-in device (cycles only when a test asks) with its card and the log file
-    /// in a temp folder, and the main form monitoring it. The derived class opens the form with
-    /// OpenForm after its own setup; Dispose stops it all and deletes the folder.
+    /// An in-process stand-in device (one cycle of its own 0.2 s after the start, then only when a
+    /// test asks) with its card and the log file in a temp folder, and the main form monitoring it.
+    /// The derived class opens the form with OpenForm after its own setup; Dispose stops it all and
+    /// deletes the folder.
     /// </summary>
     public abstract class StandInMonitor : IDisposable
     {

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.IO;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Industriemonitor;
 using SELDAVIK.Common.Types;
@@ -30,6 +31,12 @@ namespace Industriemonitor.Tests
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(mRoot, "config"));
             OpenForm();
             ConnectDevice();
+            // The stand-in makes a cycle of its own 0.2 s after its start (the next an hour later): every
+            // test waits for it, so process 1 is that one and the test's own cycles count from 2.
+            for (int i = 0; i < 200 && !File.Exists(Path.Combine(mCard, Address, "MP85", "01000001.R85")); i++)
+            {
+                Thread.Sleep(50);
+            }
         }
 
         public override void Dispose()
@@ -178,7 +185,7 @@ namespace Industriemonitor.Tests
             Click("01000002.C85");
 
             Assert.Equal(2, (int)Field<DevComponents.DotNetBar.TabControl>(mDialog, "tabControl1").SelectedTabIndex);
-            Assert.Equal(3, Field<DataGridView>(mDialog, "dataGridViewProcesses").RowCount);
+            Assert.Equal(4, Field<DataGridView>(mDialog, "dataGridViewProcesses").RowCount);
             Assert.Equal(2000, Field<float[]>(mDialog, "XData").Length);
             Assert.Equal(Properties.Resources.txt_OK, Field<TextBox>(mDialog, "txtTotalResult").Text);
 
@@ -248,7 +255,7 @@ namespace Industriemonitor.Tests
             Assert.True(File.Exists(Path.Combine(cache, "01000003.C85")));
             // The result file is named after the first process of the run (01000001.R85).
             Assert.NotNull(Field<ResultFile>(mDialog, "mResFile"));
-            Assert.Equal(3, Field<DataGridView>(mDialog, "dataGridViewProcesses").RowCount);
+            Assert.Equal(4, Field<DataGridView>(mDialog, "dataGridViewProcesses").RowCount);
         }
 
         [Fact]
