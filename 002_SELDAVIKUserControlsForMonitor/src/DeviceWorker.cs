@@ -44,7 +44,6 @@ namespace SELDAVIK.UserControlsForMonitor
         private string mUnitX = "";
         private string mUnitY = "";
         private CurveData mCurve = new CurveData(new float[0], new float[0], new List<SwitchingOperationCoords>(), 0);
-        private long mPollCount;
         private DateTime mLastCurveRead = DateTime.MinValue;
         private DateTime mLastConnect = DateTime.MinValue;
 
@@ -164,7 +163,6 @@ namespace SELDAVIK.UserControlsForMonitor
         // Results of the last round, for the monitor controls
 
         internal bool Connected { get { lock (mLock) return mConnected; } }
-        internal bool IsPolling { get { lock (mLock) return mRunning; } }
         internal string SampleX { get { lock (mLock) return mSampleX; } }
         internal string SampleY { get { lock (mLock) return mSampleY; } }
         internal MeasuringChannel.enStatus StatusX { get { lock (mLock) return mStatusX; } }
@@ -174,8 +172,6 @@ namespace SELDAVIK.UserControlsForMonitor
         internal string NameY { get { lock (mLock) return mNameY; } }
         internal string UnitX { get { lock (mLock) return mUnitX; } }
         internal string UnitY { get { lock (mLock) return mUnitY; } }
-        /// <summary>Counts the polling rounds made.</summary>
-        internal long PollCount { get { lock (mLock) return mPollCount; } }
         /// <summary>The newest curve with its switching operations.</summary>
         internal CurveData Curve { get { lock (mLock) return mCurve; } }
 
@@ -202,7 +198,6 @@ namespace SELDAVIK.UserControlsForMonitor
                         lock (mLock)
                         {
                             mInRound = false;
-                            mPollCount++;
                             Monitor.PulseAll(mLock);
                         }
                     }

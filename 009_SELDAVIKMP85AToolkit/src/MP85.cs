@@ -142,57 +142,14 @@ namespace SELDAVIK.MP85AToolkit
 
         // Raw object access
 
-        public byte LowLevelReadSDO_INT8_COM(int index, short subIndex)
-        {
-            return Conn.ReadSDO(new DefinitionInt8((ushort)index, (byte)subIndex, Access.ReadOnly));
-        }
-
         public short LowLevelReadSDO_INT16_COM(int index, short subIndex)
         {
             return Conn.ReadSDO(new DefinitionInt16((ushort)index, (byte)subIndex, Access.ReadOnly));
         }
 
-        public int LowLevelReadSDO_INT32_COM(int index, short subIndex)
-        {
-            return Conn.ReadSDO(new DefinitionInt32((ushort)index, (byte)subIndex, Access.ReadOnly));
-        }
-
-        public float LowLevelReadSDO_FLOAT_COM(int index, short subIndex)
-        {
-            return Conn.ReadSDO(new DefinitionFloat((ushort)index, (byte)subIndex, Access.ReadOnly));
-        }
-
-        /// <summary>Reads a string object; at most length characters are returned.</summary>
-        public void LowLevelReadSDO_STRING_COM(int index, short subIndex, short length, out string value)
-        {
-            value = Conn.ReadSDO(new DefinitionString((ushort)index, (byte)subIndex, Access.ReadOnly));
-            if (length >= 0 && value.Length > length)
-                value = value.Substring(0, length);
-        }
-
-        public void LowLevelWriteSDO_INT8_COM(int index, short subIndex, byte value)
-        {
-            Conn.WriteSDO(new DefinitionInt8((ushort)index, (byte)subIndex, Access.ReadWrite), value);
-        }
-
         public void LowLevelWriteSDO_INT16_COM(int index, short subIndex, short value)
         {
             Conn.WriteSDO(new DefinitionInt16((ushort)index, (byte)subIndex, Access.ReadWrite), value);
-        }
-
-        public void LowLevelWriteSDO_INT32_COM(int index, short subIndex, int value)
-        {
-            Conn.WriteSDO(new DefinitionInt32((ushort)index, (byte)subIndex, Access.ReadWrite), value);
-        }
-
-        public void LowLevelWriteSDO_FLOAT_COM(int index, short subIndex, float value)
-        {
-            Conn.WriteSDO(new DefinitionFloat((ushort)index, (byte)subIndex, Access.ReadWrite), value);
-        }
-
-        public void LowLevelWriteSDO_STRING_COM(int index, short subIndex, string value)
-        {
-            Conn.WriteSDO(new DefinitionString((ushort)index, (byte)subIndex, Access.ReadWrite), value);
         }
 
         // Typed access for the parameter classes

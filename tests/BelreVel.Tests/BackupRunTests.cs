@@ -37,7 +37,7 @@ namespace BelreVel.Tests
             mServer.Start();
             // The stand-in makes its first cycle shortly after the start and the next one an hour
             // later; one more cycle gives the card two curve files.
-            for (int i = 0; i < 100 && mDevice.ProcessNumber == 0; i++)
+            for (int i = 0; i < 100 && !File.Exists(Path.Combine(mRoot, "card", Address, "MP85", "01000001.R85")); i++)
             {
                 Thread.Sleep(50);
             }

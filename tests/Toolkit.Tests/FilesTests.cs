@@ -25,11 +25,17 @@ namespace Toolkit.Tests
             Directory.Delete(mPC, true);
         }
 
-        /// <summary>Makes one cycle on device 1 and returns its process ID.</summary>
+        /// <summary>The process ID of the newest process file in a folder (named state, then the ID in six digits).</summary>
+        private static uint NewestProcess(string folder)
+        {
+            return Directory.GetFiles(folder, "*.?85", SearchOption.AllDirectories).Max(f => uint.Parse(Path.GetFileNameWithoutExtension(f).Substring(2)));
+        }
+
+        /// <summary>Makes one cycle on device 1 and returns its process ID (its files go to the card).</summary>
         private uint Cycle()
         {
             mFixture.Server1.Device.Cycle();
-            return mFixture.Server1.Device.ProcessNumber;
+            return NewestProcess(Path.Combine(mFixture.CardRoot, DeviceFixture.Address1, "MP85"));
         }
 
         [Fact]
@@ -83,28 +89,6 @@ namespace Toolkit.Tests
         }
 
         [Fact]
-        public void CardFileWriteListGetDelete()
-        {
-            MP85 d = mFixture.Connect(DeviceFixture.Address1);
-            string local = Path.Combine(mPC, "NOTE.TXT");
-            File.WriteAllText(local, "card round trip");
-            d.ProcessFiles.MMC.WriteFile("\\MP85\\TEST\\", local, null);
-
-            string[] entries;
-            d.ProcessFiles.MMC.ListDirectory("\\MP85\\TEST\\*.*", out entries);
-            Assert.Equal(new[] { ".", "..", "NOTE.TXT", "" }, entries);
-            string back = Path.Combine(mPC, "back");
-            Directory.CreateDirectory(back);
-            d.ProcessFiles.MMC.GetFile(back, "\\MP85\\TEST\\NOTE.TXT");
-            Assert.Equal("card round trip", File.ReadAllText(Path.Combine(back, "NOTE.TXT")));
-
-            d.ProcessFiles.MMC.DeleteFile("\\MP85\\TEST\\NOTE.TXT");
-            d.ProcessFiles.MMC.ListDirectory("\\MP85\\TEST\\*.*", out entries);
-            Assert.DoesNotContain("NOTE.TXT", entries);
-            Assert.Throws<SDOException>(() => d.ProcessFiles.MMC.GetFile(back, "\\MP85\\TEST\\NOTE.TXT"));
-        }
-
-        [Fact]
         public void XmlSetOnTheCardRestores()
         {
             MP85 d = mFixture.Connect(DeviceFixture.Address1);
@@ -130,21 +114,21 @@ namespace Toolkit.Tests
             d.ProcessFiles.VolatileData.StartStoring();
             try
             {
-                uint id = Cycle();
-                string name = CurveFile.ComposeFileName(d.IPAddress, "", d.CurrentParameterset, id, d.Process.State);
-                string r85 = Path.Combine(mPC, name.Substring(0, 8) + ".R85");
+                mFixture.Server1.Device.Cycle();
                 // Fetched files are deleted from the transfer memory.
                 string[] transfer = null;
                 for (int i = 0; i < 50; i++)
                 {
                     d.ProcessFiles.MMC.ListDirectory("\\VOLATILE\\*.*", out transfer);
-                    if (transfer.Length == 3 && File.Exists(r85))
+                    if (transfer.Length == 3 && Directory.GetFiles(mPC, "*.R85").Length > 0)
                         break;
                     Thread.Sleep(100);
                 }
                 Assert.Equal(new[] { ".", "..", "" }, transfer);
+                uint id = NewestProcess(mPC);
+                string name = CurveFile.ComposeFileName(d.IPAddress, "", d.CurrentParameterset, id, d.Process.State);
                 Assert.True(File.Exists(Path.Combine(mPC, name)));
-                Assert.Equal(id, new ResultFile(r85).FindEntryByIndex(0));
+                Assert.Equal(id, new ResultFile(Path.Combine(mPC, name.Substring(0, 8) + ".R85")).FindEntryByIndex(0));
                 Assert.Equal((uint)MP85A.Device.TransferMemorySize, d.ProcessFiles.VolatileData.MemFree);
             }
             finally

@@ -49,22 +49,6 @@ namespace UserControls.Tests
         }
 
         [Fact]
-        public void StopPausesAndStartResumesPolling()
-        {
-            using (DeviceWorker worker = new DeviceWorker(DeviceFixture.Address1))
-            {
-                Assert.True(WaitFor(() => worker.Connected, 5000));
-                worker.Stop();
-                long paused = worker.PollCount;
-                Thread.Sleep(1000);
-                Assert.Equal(paused, worker.PollCount);
-
-                worker.Start();
-                Assert.True(WaitFor(() => worker.PollCount > paused + 2, 3000));
-            }
-        }
-
-        [Fact]
         public void WorkerReadsLiveValueAndNewCurve()
         {
             MP85 setup = new MP85();
@@ -75,8 +59,13 @@ namespace UserControls.Tests
             {
                 Assert.True(WaitFor(() => worker.SampleX.Length > 0 && Math.Abs(float.Parse(worker.SampleX, IFP.DecimalPoint) - 5f) < 0.2f, 5000));
 
+                // A stopped worker does not see the new curve; once started again it does.
+                worker.Stop();
                 int curve = worker.Curve.Number;
                 mDevices.Server2.Device.Cycle();
+                Thread.Sleep(1500);
+                Assert.Equal(curve, worker.Curve.Number);
+                worker.Start();
                 Assert.True(WaitFor(() => worker.Curve.Number > curve, 5000));
                 Assert.Equal(2000, worker.Curve.X.Length);
             }
@@ -93,13 +82,14 @@ namespace UserControls.Tests
                 List<DeviceWorker> old = new List<DeviceWorker>(monitor.DeviceWorkers);
                 Assert.Equal(new string[] { DeviceFixture.Address1, DeviceFixture.Address2 }, old.ConvertAll(w => w.IPAddress).ToArray());
                 Assert.Same(old[0].Device, monitor.CurrentDevice);
+                Assert.True(WaitFor(() => old[0].IsConnected && old[1].IsConnected, 5000));
 
                 monitor.SetDevices(("#" + DeviceFixture.Address2).Split('#'));
                 Assert.Single(monitor.DeviceWorkers);
                 Assert.Equal(DeviceFixture.Address2, monitor.DeviceWorkers[0].IPAddress);
                 Assert.Same(monitor.DeviceWorkers[0], monitor.CurrentDeviceWorker);
-                Assert.False(old[0].IsPolling);
-                Assert.False(old[1].IsPolling);
+                Assert.False(old[0].IsConnected);
+                Assert.False(old[1].IsConnected);
             }
         }
 
@@ -112,7 +102,7 @@ namespace UserControls.Tests
                 DeviceWorker kept = monitor.DeviceWorkers[0];
                 Assert.Throws<FormatException>(() => monitor.SetDevices(new string[] { DeviceFixture.Address2, "127.0.0" + ".x" }));
                 Assert.Same(kept, monitor.DeviceWorkers[0]);
-                Assert.True(kept.IsPolling);
+                Assert.True(WaitFor(() => kept.IsConnected, 5000));
             }
         }
     }

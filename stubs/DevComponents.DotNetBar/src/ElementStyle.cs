@@ -1,5 +1,5 @@
 // Stand-in for the third-party control library DevComponents.DotNetBar: the style object behind
-// TabControlPanel.Style, ProgressBarItem.BackgroundStyle and TextBoxX.Border.
+// TabControlPanel.Style and ProgressBarItem.BackgroundStyle.
 using System.Drawing;
 using System.Drawing.Drawing2D;
 
@@ -21,7 +21,6 @@ namespace DevComponents.DotNetBar
         public ColorEx BorderColor { get; } = new ColorEx();
         public eBorderSide BorderSide { get; set; }
         public int GradientAngle { get; set; }
-        public string Class { get; set; } = "";
 
         public eBorderType Border
         {

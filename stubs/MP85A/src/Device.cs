@@ -60,8 +60,6 @@ namespace MP85A
         public string CardDir { get; private set; }
         /// <summary>Seconds between two measuring cycles while in Run.</summary>
         public double CycleSeconds { get; set; }
-        /// <summary>Number of measuring cycles made so far.</summary>
-        public uint ProcessNumber { get { lock (mLock) return mProcessNumber; } }
 
         private static int Key(int index, int sub)
         {
