@@ -250,7 +250,7 @@ namespace SELDAVIK.UserControlsForMonitor
             this.panelValues.SuspendLayout();
             this.panelCurve.SuspendLayout();
             this.SuspendLayout();
-            Font valueFont = new Font(FontFamily.GenericSansSerif, 20f, FontStyle.Bold);
+            Font valueFont = new Font(FontFamily.GenericSansSerif, 14f, FontStyle.Bold);
             Font nameFont = new Font(FontFamily.GenericSansSerif, 10f);
             //
             // labelTitle

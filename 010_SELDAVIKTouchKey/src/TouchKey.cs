@@ -16,7 +16,7 @@ namespace SELDAVIK.TouchKey
         internal const string KeyShift = "Shift";
 
         // One string per row; each character is a key. The special keys follow in mRowEnds.
-        private static readonly string[] mRows = { "1234567890", "qwertzuiop-", "asdfghjkl.", "yxcvbnm" };
+        private static readonly string[] mRows = { "1234567890", "qwertzuiop-", "asdfghjkl.", "yxcvbnm:" };
         private static readonly string[] mRowEnds = { KeyBack, null, KeyEnter, null };
         private static readonly string[] mRowStarts = { null, null, null, KeyShift };
         private const int mColumns = 11;

@@ -125,6 +125,13 @@ namespace MP85A
             return v == null ? "" : Convert.ToString(v, Inv).Replace('\r', ' ').Replace('\n', ' ');
         }
 
+        /// <summary>Text of the physical unit of channel sub (1 = X, 2 = Y).</summary>
+        private string UnitText(int sub)
+        {
+            long unit = Long(0x2410, sub);
+            return unit >= 0 && unit < UnitTexts.Length ? UnitTexts[unit] : unit.ToString(Inv);
+        }
+
         private string Header(bool ok, DateTime now)
         {
             return "IPAddress=" + Address + "\r\n"
@@ -141,8 +148,8 @@ namespace MP85A
             sb.Append("MP85CURVE=1\r\n").Append(Header(ok, now));
             string nameX = StoredText(0x2406, 1);
             string nameY = StoredText(0x2406, 2);
-            sb.Append("Channel0=").Append(nameX.Length == 0 ? "Displacement" : nameX).Append(";mm\r\n");
-            sb.Append("Channel1=").Append(nameY.Length == 0 ? "Force" : nameY).Append(";N\r\n");
+            sb.Append("Channel0=").Append(nameX.Length == 0 ? "Displacement" : nameX).Append(';').Append(UnitText(1)).Append("\r\n");
+            sb.Append("Channel1=").Append(nameY.Length == 0 ? "Force" : nameY).Append(';').Append(UnitText(2)).Append("\r\n");
             sb.Append("Points=").Append(mCurveX.Length.ToString(Inv)).Append("\r\n");
             for (int i = 0; i < mCurveX.Length; i++)
                 sb.Append(((double)mCurveX[i]).ToString("0.#########", Inv)).Append(';').Append(((double)mCurveY[i]).ToString("0.#########", Inv)).Append("\r\n");
@@ -161,10 +168,7 @@ namespace MP85A
             records[Key(0x2950, 28)] = mCurrentSet.ToString(Inv);
             records[Key(18193, 1)] = now.ToString("yyyy-MM-dd HH:mm:ss", Inv);
             for (int sub = 1; sub <= 2; sub++)
-            {
-                long unit = Long(0x2410, sub);
-                records[Key(0x2410, sub)] = unit >= 0 && unit < UnitTexts.Length ? UnitTexts[unit] : unit.ToString(Inv);
-            }
+                records[Key(0x2410, sub)] = UnitText(sub);
             for (int sub = 1; sub <= 5; sub++)
             {
                 object v = SwitchingOperation(0, sub);
