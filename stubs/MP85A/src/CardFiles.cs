@@ -22,7 +22,7 @@ namespace MP85A
         public const long TransferMemorySize = 4L * 1024 * 1024;
         /// <summary>Curves kept on the card per code of object 0x2506 (0 = no limit).</summary>
         private static readonly int[] CurveLimits = { 0, 1000, 2000, 5000, 10000, 20000 };
-        /// <summary>Text of each physical unit code (object 0x2410) as the result file records it.</summary>
+        /// <summary>Text of each physical unit code (object 0x2410) as the result and curve files record it.</summary>
         private static readonly string[] UnitTexts = { "mV/V", "V", "mA", "mm", "um", "m", "N", "kN", "Nm", "kg", "bar", "deg", "%", "Inc" };
 
         private string mResultFileName;
