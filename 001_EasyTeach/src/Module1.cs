@@ -64,6 +64,7 @@ namespace EasyTeach
 			drawFont12 = new System.Drawing.Font("Arial", 12.0f);
 			drawFont10 = new System.Drawing.Font("Arial", 10.0f);
 			drawFont8 = new System.Drawing.Font("Arial", 8.0f);
+			CurrPageNr = 0;
 		}
 
 		protected override void OnPrintPage(System.Drawing.Printing.PrintPageEventArgs e)
@@ -74,11 +75,11 @@ namespace EasyTeach
 			// bottom. That leaves room for the page number line drawn 60 above the bottom.
 			var pos_rect = new Rectangle(e.PageBounds.X + 65, 
 			                             e.PageBounds.Y + 40, 
-			                             e.PageBounds.Width, 
+			                             e.PageBounds.Width - 65, 
 			                             e.PageBounds.Height - 150);
 			
-			// Incremented before drawing, so the first printed page is 1. CurrPageNr is never
-			// reset here, so a second print of the same document starts at the last page count.
+			// Incremented before drawing, so the first printed page is 1. CurrPageNr is reset
+			// in OnBeginPrint, so every print job starts again at page 1.
 			this.CurrPageNr++;
 			
 			// The page count is recomputed for every page from the same rectangle. The spread is
