@@ -194,7 +194,7 @@ namespace EasyTeach
 					if (currBox.Text.Length > 0) {
 						// Empty text counts as 0. Text that does not parse, such as a lone minus
 						// sign, throws and shows the error box.
-						val = Convert.ToDouble(currBox.Text);
+						val = Convert.ToDouble(currBox.Text.Replace(".", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator));
 					}else {
 						val = 0;
 					}
