@@ -524,6 +524,9 @@ namespace EasyTeach
                                 else
                                     MP85File.NoOfVisibleMP85Files--;
                             }
+                            else if (iMode == 1 &&
+                                file.Graph_Visible == 0)
+                                MP85File.NoOfVisibleMP85Files++;
                             file.Graph_Visible = iMode;
                             break;
                         }
