@@ -2419,6 +2419,13 @@ namespace EasyTeach
                         i++;
                     }
                 }
+                else
+                {
+                    // Partially loaded data is discarded and the project stays closed.
+                    DoNewAnalysis();
+                    lblStatusBarP1.Text = "";
+                    return;
+                }
             }
             else
             {
@@ -3393,7 +3400,8 @@ namespace EasyTeach
                 }
 
                 xmlRead.Close();
-                return 0;
+                // A file of up to 3 lines ends before the line check above.
+                return XMLSchemaOK ? 0 : 2;
             }
             catch (Exception ex)
             {
