@@ -194,8 +194,9 @@ namespace BelreVel
                 AddQuickListEntry(Properties.Settings.Default.QuickList10);
             }
             // Setting the index raises SelectedIndexChanged, which refills the edit fields from
-            // the first slot whose text contains the first name.
-            cbQuickList.SelectedIndex = 0;
+            // the first slot whose description is the first name.
+            if (cbQuickList.Items.Count > 0)
+                cbQuickList.SelectedIndex = 0;
 
             string conS = "";
 
@@ -241,6 +242,11 @@ namespace BelreVel
 
         }
 
+        private static bool IsQuickListEntry(string Entry, string Name)
+        {
+            return !string.IsNullOrEmpty(Entry) && Entry.Split('#')[0] == Name;
+        }
+
         /// <summary>
         /// Stores the current edit fields as a new quick-list entry. Shows a message when all ten
         /// slots are in use.
@@ -252,6 +258,11 @@ namespace BelreVel
             // Entry format is description#index#subindex#value#typeIndex. For example, "Gain",
             // "2000", "1", "5" and INT16 give "Gain#2000#1#5#1". Because '#' separates the fields,
             // none of the fields may contain it.
+            if ((tbDesciption.Text + tbSDOIndex0.Text + tbSDOSubIndex.Text + tbValue.Text).Contains("#"))
+            {
+                MessageBox.Show("The character '#' is not allowed in a Quick List entry.");
+                return;
+            }
             QLEntry = tbDesciption.Text + "#" + tbSDOIndex0.Text + "#" + tbSDOSubIndex.Text + "#" + tbValue.Text + "#" + cbType.SelectedIndex.ToString();
 
             try
@@ -638,55 +649,55 @@ namespace BelreVel
 
             Name = cbQuickList.Text;
 
-            // The match tests whether the name appears anywhere in the stored text, not only in
-            // the description field. Slots are tried from 1 to 10 and the first hit wins. For
-            // example, the name "Gain" also matches a slot holding "Gain offset#2000#1#5#1".
-            if (Properties.Settings.Default.QuickList1.Contains(Name))
+            // The match compares the name with the description field of the stored text. Slots
+            // are tried from 1 to 10 and the first hit wins. For example, the name "Gain" does not
+            // match a slot holding "Gain offset#2000#1#5#1".
+            if (IsQuickListEntry(Properties.Settings.Default.QuickList1, Name))
             {
                 QuickListEntry = Properties.Settings.Default.QuickList1;
                 QuickListItem = QuickListEntry.Split('#');
             }
-            else if (Properties.Settings.Default.QuickList2.Contains(Name))
+            else if (IsQuickListEntry(Properties.Settings.Default.QuickList2, Name))
             {
                 QuickListEntry = Properties.Settings.Default.QuickList2;
                 QuickListItem = QuickListEntry.Split('#');
             }
-            else if (Properties.Settings.Default.QuickList3.Contains(Name))
+            else if (IsQuickListEntry(Properties.Settings.Default.QuickList3, Name))
             {
                 QuickListEntry = Properties.Settings.Default.QuickList3;
                 QuickListItem = QuickListEntry.Split('#');
             }
-            else if (Properties.Settings.Default.QuickList4.Contains(Name))
+            else if (IsQuickListEntry(Properties.Settings.Default.QuickList4, Name))
             {
                 QuickListEntry = Properties.Settings.Default.QuickList4;
                 QuickListItem = QuickListEntry.Split('#');
             }
-            else if (Properties.Settings.Default.QuickList5.Contains(Name))
+            else if (IsQuickListEntry(Properties.Settings.Default.QuickList5, Name))
             {
                 QuickListEntry = Properties.Settings.Default.QuickList5;
                 QuickListItem = QuickListEntry.Split('#');
             }
-            else if (Properties.Settings.Default.QuickList6.Contains(Name))
+            else if (IsQuickListEntry(Properties.Settings.Default.QuickList6, Name))
             {
                 QuickListEntry = Properties.Settings.Default.QuickList6;
                 QuickListItem = QuickListEntry.Split('#');
             }
-            else if (Properties.Settings.Default.QuickList7.Contains(Name))
+            else if (IsQuickListEntry(Properties.Settings.Default.QuickList7, Name))
             {
                 QuickListEntry = Properties.Settings.Default.QuickList7;
                 QuickListItem = QuickListEntry.Split('#');
             }
-            else if (Properties.Settings.Default.QuickList8.Contains(Name))
+            else if (IsQuickListEntry(Properties.Settings.Default.QuickList8, Name))
             {
                 QuickListEntry = Properties.Settings.Default.QuickList8;
                 QuickListItem = QuickListEntry.Split('#');
             }
-            else if (Properties.Settings.Default.QuickList9.Contains(Name))
+            else if (IsQuickListEntry(Properties.Settings.Default.QuickList9, Name))
             {
                 QuickListEntry = Properties.Settings.Default.QuickList9;
                 QuickListItem = QuickListEntry.Split('#');
             }
-            else if (Properties.Settings.Default.QuickList10.Contains(Name))
+            else if (IsQuickListEntry(Properties.Settings.Default.QuickList10, Name))
             {
                 QuickListEntry = Properties.Settings.Default.QuickList10;
                 QuickListItem = QuickListEntry.Split('#');
@@ -726,43 +737,43 @@ namespace BelreVel
                 return;
             }
 
-            if (Properties.Settings.Default.QuickList1.Contains(Name))
+            if (IsQuickListEntry(Properties.Settings.Default.QuickList1, Name))
             {
                 Properties.Settings.Default.QuickList1 = "";
             }
-            else if (Properties.Settings.Default.QuickList2.Contains(Name))
+            else if (IsQuickListEntry(Properties.Settings.Default.QuickList2, Name))
             {
                 Properties.Settings.Default.QuickList2 = "";
             }
-            else if (Properties.Settings.Default.QuickList3.Contains(Name))
+            else if (IsQuickListEntry(Properties.Settings.Default.QuickList3, Name))
             {
                 Properties.Settings.Default.QuickList3 = "";
             }
-            else if (Properties.Settings.Default.QuickList4.Contains(Name))
+            else if (IsQuickListEntry(Properties.Settings.Default.QuickList4, Name))
             {
                 Properties.Settings.Default.QuickList4 = "";
             }
-            else if (Properties.Settings.Default.QuickList5.Contains(Name))
+            else if (IsQuickListEntry(Properties.Settings.Default.QuickList5, Name))
             {
                 Properties.Settings.Default.QuickList5 = "";
             }
-            else if (Properties.Settings.Default.QuickList6.Contains(Name))
+            else if (IsQuickListEntry(Properties.Settings.Default.QuickList6, Name))
             {
                 Properties.Settings.Default.QuickList6 = "";
             }
-            else if (Properties.Settings.Default.QuickList7.Contains(Name))
+            else if (IsQuickListEntry(Properties.Settings.Default.QuickList7, Name))
             {
                 Properties.Settings.Default.QuickList7 = "";
             }
-            else if (Properties.Settings.Default.QuickList8.Contains(Name))
+            else if (IsQuickListEntry(Properties.Settings.Default.QuickList8, Name))
             {
                 Properties.Settings.Default.QuickList8 = "";
             }
-            else if (Properties.Settings.Default.QuickList9.Contains(Name))
+            else if (IsQuickListEntry(Properties.Settings.Default.QuickList9, Name))
             {
                 Properties.Settings.Default.QuickList9 = "";
             }
-            else if (Properties.Settings.Default.QuickList10.Contains(Name))
+            else if (IsQuickListEntry(Properties.Settings.Default.QuickList10, Name))
             {
                 Properties.Settings.Default.QuickList10 = "";
             }
