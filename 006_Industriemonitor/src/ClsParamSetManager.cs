@@ -71,10 +71,13 @@ namespace Industriemonitor
             catch (Exception)
             {
                 // paramset file not exist generate empty one
-                GenerateEmptyParamSet();
+                if (!File.Exists(mDefaultParamSetFileName))
+                {
+                    GenerateEmptyParamSet();
 
-                WriteParamSettingsToPC();
-                WriteParamSettingsToMMC();
+                    WriteParamSettingsToPC();
+                    WriteParamSettingsToMMC();
+                }
             }
         }
 
