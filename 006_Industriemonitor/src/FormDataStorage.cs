@@ -118,7 +118,7 @@ namespace Industriemonitor
             }
             SELDAVIK.MP85AToolkit.MMC.enNumberOfPermanentCurves nNumberOfPermanentCurves;
 
-            if(this.DeviceVersion > 2.21)
+            if(this.DeviceVersion > 2.22)
             {
                 nNumberOfPermanentCurves = CurrDeviceWorker.Device.ProcessFiles.MMC.NumberOfPermanentCurves;
                 // On this firmware, 1000 to 10000 curves all show as index 0, 20000 as index 1 and
