@@ -31,6 +31,7 @@ namespace Industriemonitor
         private string FormatX = "";
         private string FormatY = "";
         private Boolean IsLoading = true;
+        private Boolean ReadFailed = false;
 
         private ushort AmplifierType;
 
@@ -126,8 +127,11 @@ namespace Industriemonitor
 
         private void buttonOK_Click(object sender, EventArgs e)
         {
+            if (ReadFailed && MessageBox.Show(this, "Not all settings could be read from the device. Write the displayed settings anyway?", Text, MessageBoxButtons.YesNo) != DialogResult.Yes)
+                return;
             // Settings reach the device only here; Cancel never calls WriteSettings.
-            WriteSettings();
+            if (!WriteSettings())
+                return;
             // The touch keyboard belongs to the main form, so it stays visible after this dialog
             // closes unless it is hidden here.
             TouchKey.Visible = false;
@@ -153,10 +157,10 @@ namespace Industriemonitor
         /// <summary>
         /// Writes the displayed settings to the device
         /// </summary>
-        private void WriteSettings()
+        private bool WriteSettings()
         {
-            // Writing stops at the first exception, which is swallowed. Entries written before it
-            // stay on the device, and OK still closes the dialog.
+            // Writing stops at the first exception, which is shown; the result is then false and
+            // the dialog stays open. Entries written before it stay on the device.
             try
             {
                 Int16 value;
@@ -265,9 +269,12 @@ namespace Industriemonitor
                 }
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
+                return false;
             }
+            return true;
         }
 
         /// <summary>
@@ -277,7 +284,7 @@ namespace Industriemonitor
         {
             // A read value below 99 or above 99 plus the item count makes SelectedIndex throw. The
             // catch then ends reading, so that combo box and all later ones keep the index 0 set
-            // in the constructor.
+            // in the constructor, and OK asks before writing them.
             try
             {
                 Int16 value;
@@ -382,6 +389,7 @@ namespace Industriemonitor
             }
             catch (Exception)
             {
+                ReadFailed = true;
             }
         }
 
