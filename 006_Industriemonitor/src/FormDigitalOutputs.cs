@@ -33,6 +33,7 @@ namespace Industriemonitor
             private string FormatY = "";
             // loadingflag
             private Boolean IsLoading = true;
+            private Boolean ReadFailed = false;
 
             // The amplifier type
 
@@ -231,7 +232,10 @@ namespace Industriemonitor
         {
             // OK sends the selections straight to the device in output order and takes no new
             // backup.
-            WriteSettings();
+            if (ReadFailed && MessageBox.Show(this, "Not all settings could be read from the device. Write the displayed settings anyway?", Text, MessageBoxButtons.YesNo) != DialogResult.Yes)
+                return;
+            if (!WriteSettings())
+                return;
             TouchKey.Visible = false;
             this.Close();
         }
@@ -276,7 +280,7 @@ namespace Industriemonitor
         //-------------------------------------------------------------------------------------------
         // writes the locale DeviceSettings (IN ABBREVIATED VERSION THAT SUPPORT OLD FW)
         //-------------------------------------------------------------------------------------------
-        private void WriteSettings()
+        private bool WriteSettings()
         {
 
         // Temporary variable to retrieve IDSCode
@@ -293,9 +297,9 @@ namespace Industriemonitor
             try
             {
 
-                // A failed write, or a box with no selection (index -1), throws into the catch.
-                // The outputs after it are not written, but those before it stay written on the
-                // device.
+                // A failed write, or a box with no selection (index -1), throws into the catch,
+                // which shows it and returns false. The outputs after it are not written, but those
+                // before it stay written on the device.
                 for (int i = 0; i < myCBs_X.Length; i++)
                 {
                     // Get the IDSCode
@@ -311,10 +315,12 @@ namespace Industriemonitor
                 }
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
+                return false;
             }
-
+            return true;
         }
 
         //-------------------------------------------------------------------------------------------
@@ -351,6 +357,7 @@ namespace Industriemonitor
                         if (myCBs_X_IDSCodes[j] == myIDSCode)
                         {
                             myIndex = j;
+                            break;
                         }
                     }
                     // A device code missing from the table leaves the box at whatever it held
@@ -364,13 +371,14 @@ namespace Industriemonitor
                     myIDSCode = (int)CurrDeviceWorker.Device.LowLevelReadSDO_INT16_COM((int)(0x2311 + 2 * i), 0);
                     // This reverses the write mapping, so 136 becomes index 1. A code outside the
                     // list throws, and the catch then leaves this output's logic and all later
-                    // outputs unread.
+                    // outputs unread; OK then asks before writing them.
                     myCBs_Y[i].SelectedIndex = (int)(myIDSCode - 135);
                 }
 
             }
             catch (Exception)
             {
+                ReadFailed = true;
             }
 
         }
