@@ -35,7 +35,10 @@ namespace Industriemonitor
             // Only the switch currently shown is written here. The others were written when the
             // selector was entered.
             int iSelectedLimitNumber = cbLimitValueNumber.SelectedIndex;
-            this.WriteSettings(iSelectedLimitNumber);
+            if (!this.WriteSettings(iSelectedLimitNumber))
+            {
+                return;
+            }
             this.FormMainPanel.userControlMULTIMonitor1.EasyMonitor.UpdateUI(true);
             this.TouchKey.Visible = false;                   
             this.Close();
@@ -69,7 +72,7 @@ namespace Industriemonitor
         /// Copies the fields of one switch into the device object. Combo index 1 means enabled,
         /// ABOVE or included, and any other index maps to the opposite.
         /// </summary>
-        private void WriteSettings(int iSelectedLimit)
+        private bool WriteSettings(int iSelectedLimit)
         {
             if (cbLimitOnOffX.SelectedIndex == 1)
             {
@@ -114,8 +117,8 @@ namespace Industriemonitor
             }
 
             // The text fields are parsed in this order. The first failure shows an error and
-            // returns, so values parsed before it stay written and later ones are skipped. The
-            // flags above are written in any case.
+            // returns false, so values parsed before it stay written and later ones are skipped.
+            // The flags above are written in any case.
             try
             {
                 // float.Parse uses the current culture, as does ToString in ReadSettings, so
@@ -125,7 +128,7 @@ namespace Industriemonitor
             catch (Exception ex)
             {
                 this.FormMainPanel.ShowError(tbLevelX);
-                return;
+                return false;
             }
             try
             {
@@ -134,7 +137,7 @@ namespace Industriemonitor
             catch (Exception ex)
             {
                 this.FormMainPanel.ShowError(tbLevelY);
-                return;
+                return false;
             }
             try
             {
@@ -143,7 +146,7 @@ namespace Industriemonitor
             catch (Exception ex)
             {
                 this.FormMainPanel.ShowError(tbHysteresisX);
-                return;
+                return false;
             }
             try
             {
@@ -152,8 +155,9 @@ namespace Industriemonitor
             catch (Exception ex)
             {
                 this.FormMainPanel.ShowError(tbHysteresisY);
-                return;
+                return false;
             }
+            return true;
         }
 
         private void ReadSettings(int iSelectedLimit)
