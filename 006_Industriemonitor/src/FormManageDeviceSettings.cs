@@ -302,6 +302,8 @@ namespace Industriemonitor
             // The form is disabled while Application.DoEvents pumps messages in the loop. This
             // keeps taps from changing the checked items or starting another action mid-run.
             Enabled = false;
+            try
+            {
 
             tbLastLoadedParamSettings.Text = tbParamsetName.Text;
             lbProgress.Text = "";
@@ -406,7 +408,7 @@ namespace Industriemonitor
                         {
                             // Set FP number, recover to defaults for selected
                             CurrDeviceWorker.Device.RestoreParameterSetFP(uint.Parse(pm.ParamSetInfos[i].FittingNumber));
-                            progressBar1.Value = i;
+                            progressBar1.Value = clbParamSettings.CheckedIndices.IndexOf(i);
                             progressBar1.Text = Resources.DIALOG_FPUPDATE_ROGRESS + pm.ParamSetInfos[i].FittingNumber + ". Step 1";
                             Application.DoEvents();
                             System.Threading.Thread.Sleep(1000);
@@ -425,8 +427,9 @@ namespace Industriemonitor
                         }
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message);
                 }
                 finally
                 {
@@ -444,12 +447,15 @@ namespace Industriemonitor
             lbProgress.Visible = false;
             // Names are now assigned, so OK no longer asks about an unassigned name.
             PSNameChanged = false;
-
+            }
+            finally
+            {
 
             Cursor.Current = Cursors.Default;
             FormMainPanel.userControlMULTIMonitor1.ShowAnimation(false);
             TouchNavi.TimeoutInMs = lastTouchNaviTimeout;
             Enabled = true;
+            }
         }
 
         /// <summary>
