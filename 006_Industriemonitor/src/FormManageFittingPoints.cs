@@ -152,7 +152,7 @@ namespace Industriemonitor
             int fittingNrInt;
             for (int i = 0; i < clbParamSettings.CheckedIndices.Count; i++)
             {
-                if( (!int.TryParse(pm.ParamSetInfos[clbParamSettings.CheckedIndices[i]].FittingNumber, out fittingNrInt)) || string.IsNullOrEmpty(pm.ParamSetInfos[clbParamSettings.CheckedIndices[i]].FittingNumber) )
+                if( (!int.TryParse(pm.ParamSetInfos[clbParamSettings.CheckedIndices[i]].FittingNumber, out fittingNrInt)) || fittingNrInt < 0 || string.IsNullOrEmpty(pm.ParamSetInfos[clbParamSettings.CheckedIndices[i]].FittingNumber) )
                 {
                     clbParamSettings.SelectedIndex = clbParamSettings.CheckedIndices[i];
                     FormMainPanel.ShowError(tbFittingPointNumber);
@@ -193,6 +193,8 @@ namespace Industriemonitor
             // The touch navigation timeout is disabled (-1) and the form disabled for the whole
             // transfer. The Application.DoEvents calls below would otherwise let input through.
             // Both are restored at the end.
+            try
+            {
             FormMainPanel.SetTimeOutHigh();
             Enabled = false;
             DateTime cmdStartTime = DateTime.Now;
@@ -294,6 +296,10 @@ namespace Industriemonitor
             progressBar1.Value += 1;
             Application.DoEvents();
             Cursor.Current = Cursors.WaitCursor;
+            }
+            finally
+            {
+            ObeyIntermediateStatus = true;
             progressBar1.Visible = false;
             lbProgress.Visible = false;
 
@@ -304,6 +310,7 @@ namespace Industriemonitor
             TouchNavi.TimeoutInMs = lastTouchNaviTimeout;
             FormMainPanel.SetTimeOutLow();
             Enabled = true;
+            }
         }
 
         private void btnLoadSelectedSettings_Click(object sender, EventArgs e)
