@@ -24,6 +24,7 @@ namespace Industriemonitor
 		private float ZeroRefX;
 		private float ZeroRefY;
 		private FilterFrequencies LowPassFilter;
+		private bool OverwriteZeroBalance;
 
 		private string FormatX;
 		private string FormatY;
@@ -76,6 +77,7 @@ namespace Industriemonitor
 			ZeroRefX = CurrDeviceWorker.Device.ChannelX.ZeroRef;
 			ZeroRefY = CurrDeviceWorker.Device.ChannelY.ZeroRef;
 			LowPassFilter = CurrDeviceWorker.Device.LowPassFilter.Frequency;
+			OverwriteZeroBalance = CurrDeviceWorker.Device.OverwriteZeroBalanceOnParametersetChanged;
 
 			// Channel index 0 is X and 1 is Y. Every displayed value uses these formats.
 			FormatX = FormMainPanel.GetMeasValPrecisionFormatString( 0 );
@@ -122,6 +124,7 @@ namespace Industriemonitor
 			CurrDeviceWorker.Device.ChannelX.ZeroRef = ZeroRefX;
 			CurrDeviceWorker.Device.ChannelY.ZeroRef = ZeroRefY;
 			CurrDeviceWorker.Device.LowPassFilter.Frequency = LowPassFilter;
+			CurrDeviceWorker.Device.OverwriteZeroBalanceOnParametersetChanged = OverwriteZeroBalance;
 
 			// Hides the shared touch keyboard so it does not stay on screen after the dialog
 			// closes.
