@@ -260,7 +260,7 @@ namespace Industriemonitor
 
         private void buttonOK_Click(object sender, System.EventArgs e)
         {
-            if (mToleranceBand != null || mToleranceBand.Length > 0)
+            if (mToleranceBand != null && mToleranceBand.Length > 0)
             {
                 System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 
@@ -590,7 +590,7 @@ namespace Industriemonitor
                 // empty, so the second pass could not reload them.
                 if (!this.dataGridCurves.Rows[i].Cells[1].Value.ToString().Contains(Industriemonitor.Properties.Resources.txt_CurrentCurve))
                 {
-                    mDiagram.Plots[i].Clear();
+                    mDiagram.Plots[(int)this.dataGridCurves.Rows[i].Cells[2].Value].Clear();
                 }
             }
             //Elemente in die zugehörige Linie schreiben
@@ -629,7 +629,7 @@ namespace Industriemonitor
             int j = 0;
             // These are the start-X boxes of sections 1 to 4.
             TextBox[] TBs = {TB0, TB3, TB6, TB9};
-            for (i = 0; i < this.comboBoxNumEnvSections.SelectedIndex; ++i)
+            for (i = 0; i <= this.comboBoxNumEnvSections.SelectedIndex; ++i)
             {
                 try
                 {
