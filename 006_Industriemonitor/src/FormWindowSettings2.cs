@@ -112,8 +112,8 @@ namespace Industriemonitor
 
       InitializeComponent();
 
-        // The navigation timeout is turned off (-1) while the dialog is open. buttonOK_Click
-        // writes the saved value back.
+        // The navigation timeout is turned off (-1) while the dialog is open. The saved value is
+        // written back when the dialog closes.
         mTimeoutBuffer = TouchNavi.TimeoutInMs;
         TouchNavi.TimeoutInMs = -1;
 
@@ -570,7 +570,8 @@ namespace Industriemonitor
         SetWindowEntryExitSides();
         SetAdditionalWindowSettings();
 
-        WriteSwitchAndHaptikSettings();
+        if (!WriteSwitchAndHaptikSettings())
+          return;
 
         CurrDevice.Evaluation.AlarmWindow.Apply();
 
@@ -870,7 +871,7 @@ namespace Industriemonitor
       }
     }
 
-    private void WriteSwitchAndHaptikSettings()
+    private bool WriteSwitchAndHaptikSettings()
     {
       try
       {
@@ -893,9 +894,9 @@ namespace Industriemonitor
         if ((mWindowMode[mCurrentWindowNumber] & Window.enMode.HAPTIKSWITCH) == Window.enMode.HAPTIKSWITCH)
         {
 
-            // Each limit is parsed in order. The first bad box shows an error and returns, so
-            // later limits and the evaluation-type flags keep their previous values.
-            // buttonOK_Click still closes the dialog.
+            // Each limit is parsed in order. The first bad box shows an error and returns false,
+            // so later limits and the evaluation-type flags keep their previous values, and
+            // buttonOK_Click keeps the dialog open.
             try
             {
                 mDevice.Evaluation.ToleranceWindows[mCurrentWindowNumber].SwitchForceMin = float.Parse(tbFa_Min.Text);
@@ -903,7 +904,7 @@ namespace Industriemonitor
             catch (Exception ex)
             {
                 FormMainPanel.ShowError(tbFa_Min);
-                return;
+                return false;
             }
 
 
@@ -914,7 +915,7 @@ namespace Industriemonitor
             catch (Exception ex)
             {
                 FormMainPanel.ShowError(tbFr_Max);
-                return;
+                return false;
             }
 
             
@@ -925,7 +926,7 @@ namespace Industriemonitor
             catch (Exception ex)
             {
                 FormMainPanel.ShowError(tbFaFr_Min);
-                return;
+                return false;
             }
 
             
@@ -936,7 +937,7 @@ namespace Industriemonitor
             catch (Exception ex)
             {
                 FormMainPanel.ShowError(tbFaFr_Max);
-                return;
+                return false;
             }
             
 
@@ -948,7 +949,7 @@ namespace Industriemonitor
             catch (Exception ex)
             {
 	            FormMainPanel.ShowError(tbSrSa_Min);
-                return;
+                return false;
             }
 
             
@@ -959,7 +960,7 @@ namespace Industriemonitor
             catch (Exception ex)
             {
                 FormMainPanel.ShowError(tbSrSa_Max);
-                return;
+                return false;
             }
            
 
@@ -971,7 +972,7 @@ namespace Industriemonitor
             catch (Exception ex)
             {
                 FormMainPanel.ShowError(tbForceRatio_Min);
-                return;
+                return false;
             }
 
             
@@ -982,7 +983,7 @@ namespace Industriemonitor
             catch (Exception ex)
             {
                 FormMainPanel.ShowError(tbForceRatio_Max);
-                return;
+                return false;
             }
             
 
@@ -994,7 +995,7 @@ namespace Industriemonitor
             catch (Exception ex)
             {
                 FormMainPanel.ShowError(tbClickRatio_Min);
-                return;
+                return false;
             }
 
             
@@ -1005,7 +1006,7 @@ namespace Industriemonitor
             catch (Exception ex)
             {
                 FormMainPanel.ShowError(tbClickRatio_Max);
-                return;
+                return false;
             }
             
 
@@ -1035,14 +1036,18 @@ namespace Industriemonitor
       }
       catch (Exception ex)
       {
+        MessageBox.Show(ex.Message);
+        return false;
       }
-
+      return true;
     }
 
     #endregion Haptik and switch settings
 
     private void FormWindowSettings2_FormClosing(object sender, FormClosingEventArgs e)
     {
+      TouchKey.Visible = false;
+      TouchNavi.TimeoutInMs = mTimeoutBuffer;
     }
 
     private void cbNoExitEvaluation_CheckedChanged(object sender, EventArgs e)
