@@ -38,9 +38,9 @@ namespace SELDAVIK
             // start splash screen in own thread
             if (splashFormType != null)
             {
-                // The splash thread sets m_IsLoopEnded to false itself, so the check below can
-                // still see true if the thread has not started yet, and then no close timer is
-                // hooked up.
+                // m_IsLoopEnded is set to false before the splash thread starts, so the check
+                // below hooks up the close timer even if the thread has not started yet.
+                m_IsLoopEnded = false;
                 System.Threading.Thread aThread = new System.Threading.Thread(ThereadLoop);
                 aThread.Start(splashFormType);
             }
