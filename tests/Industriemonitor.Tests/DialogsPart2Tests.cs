@@ -14,11 +14,35 @@ namespace Industriemonitor.Tests
     public class DialogsPart2Tests : StandInMonitor
     {
         private const string Address = "127.0.0.71";
+        private readonly Timer mAnswer = new Timer();
+        private int mQuestions;
 
         public DialogsPart2Tests() : base(Address, 5091)
         {
             OpenForm();
             ConnectDevice();
+
+            // Answers Yes to the question the digital I/O dialogs ask when a setting could not be
+            // read (the stand-in's new device holds 0, no valid code).
+            mAnswer.Interval = 100;
+            mAnswer.Tick += delegate
+            {
+                foreach (Form f in new System.Collections.ArrayList(Application.OpenForms))
+                {
+                    if (f.GetType().Name == "MessageBoxForm" && f.Visible)
+                    {
+                        mQuestions++;
+                        f.DialogResult = DialogResult.Yes;
+                    }
+                }
+            };
+            mAnswer.Start();
+        }
+
+        public override void Dispose()
+        {
+            mAnswer.Dispose();
+            base.Dispose();
         }
 
         private static void Select(object dialog, string combo, int index)
@@ -77,6 +101,8 @@ namespace Industriemonitor.Tests
                 Type(dialog, "tbLevelY", "abc");
                 Type(dialog, "tbHysteresisX", "2");
                 CallHandler(dialog, "buttonOK_Click");
+                // The dialog stays open for the entry to be corrected.
+                Assert.False(dialog.IsDisposed);
             }
             Assert.Equal(7f, Device.ChannelX.LimitSwitches[0].Level);
             Assert.Equal(0f, Device.ChannelY.LimitSwitches[0].Level);
@@ -183,6 +209,7 @@ namespace Industriemonitor.Tests
                 Select(dialog, "cb_Switch1_x", 3);
                 CallHandler(dialog, "buttonOK_Click");
             }
+            Assert.Equal(1, mQuestions);
             Assert.Equal("102", Read(8998, 1, "I16"));
             // 5091 codes the switch inputs with a gap: index 3 is 107.
             Assert.Equal("107", Read(9024, 0, "I16"));
@@ -206,6 +233,7 @@ namespace Industriemonitor.Tests
                 Select(dialog, "cbOut8", 47);
                 CallHandler(dialog, "buttonOK_Click");
             }
+            Assert.Equal(1, mQuestions);
             Assert.Equal("2000", Read(0x2310, 0, "I16"));
             Assert.Equal("136", Read(0x2313, 0, "I16"));
             Assert.Equal("135", Read(0x2315, 0, "I16"));
