@@ -217,6 +217,23 @@ namespace Industriemonitor.Tests
         }
 
         [Fact]
+        public void ParameterSets_NameWithAComma_DoesNotEmptyTheCardListWhenTheDialogOpensAgain()
+        {
+            using (FormManageDeviceSettings dialog = new FormManageDeviceSettings(mForm, "Parameter sets", ""))
+            {
+                Call(dialog, "FormManageDeviceSettings_Load", null, EventArgs.Empty);
+                Field<CheckedListBox>(dialog, "clbParamSettings").SetItemChecked(1, true);
+                Field<TextBox>(dialog, "tbParamsetName").Text = "Press, left";
+                Call(dialog, "btnAssignNameToSelectedParamSettings_Click", null, EventArgs.Empty);
+            }
+            using (FormManageDeviceSettings dialog = new FormManageDeviceSettings(mForm, "Parameter sets", ""))
+            {
+                Call(dialog, "FormManageDeviceSettings_Load", null, EventArgs.Empty);
+            }
+            Assert.Equal("002,Press, left,,", File.ReadAllLines(CardFile(@"\MP85\Parsets.inf"))[1]);
+        }
+
+        [Fact]
         public void ParameterSets_FlashSetByNumberWithName_AndPCFilesSavedAndLoadedBack()
         {
             using (FormManageDeviceSettings dialog = new FormManageDeviceSettings(mForm, "Parameter sets", ""))
@@ -319,16 +336,19 @@ namespace Industriemonitor.Tests
             }
         }
 
-        [Fact]
-        public void FittingPoints_DuplicateNumber_IsRefused()
+        [Theory]
+        [InlineData("12", "12")]
+        [InlineData("-5", "")]
+        public void FittingPoints_DuplicateOrNegativeNumber_IsRefused(string first, string second)
         {
             using (FormManageFittingPoints dialog = FittingPointsWithNamedSets())
             {
                 ClsParamSetManager pm = Field<ClsParamSetManager>(dialog, "pm");
-                pm.ParamSetInfos[0].FittingNumber = "12";
-                pm.ParamSetInfos[1].FittingNumber = "12";
+                pm.ParamSetInfos[0].FittingNumber = first;
+                pm.ParamSetInfos[1].FittingNumber = second;
                 Field<CheckedListBox>(dialog, "clbParamSettings").SetItemChecked(0, true);
                 Call(dialog, "btnSaveCurrentFPInSelectedParametersets_Click", null, EventArgs.Empty);
+                Assert.True(dialog.Enabled);
                 Assert.False(File.Exists(CardFile(@"\MP85\MP85_P01.XML")));
                 Assert.Equal("001,PressA,,", File.ReadAllLines(CardFile(@"\MP85\Parsets.inf"))[0]);
             }
