@@ -13,12 +13,12 @@ namespace Industriemonitor.Tests
     /// handlers; the device is an in-process stand-in on 127.0.0.64. The user.config file is put
     /// back after each test because the dialogs save the settings.
     /// </summary>
-    public class DialogsPart1Tests : StandInMonitor
+    public class SetupDialogsTests : StandInMonitor
     {
         private const string Address = "127.0.0.64";
         private readonly byte[][] mSavedConfigs;
 
-        public DialogsPart1Tests() : base(Address, 5088)
+        public SetupDialogsTests() : base(Address, 5088)
         {
             mSavedConfigs = SaveConfigFiles();
             Properties.Settings.Default.IPList = "";

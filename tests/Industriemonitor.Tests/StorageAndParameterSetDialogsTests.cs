@@ -13,7 +13,7 @@ namespace Industriemonitor.Tests
     /// own handlers against an in-process stand-in (127.0.0.82, see StandInMonitor for its cycles).
     /// Parsets.inf goes to the test's own XDG_CONFIG_HOME (Mono's ApplicationData).
     /// </summary>
-    public class DialogsPart3Tests : StandInMonitor
+    public class StorageAndParameterSetDialogsTests : StandInMonitor
     {
         private const string Address = "127.0.0.82";
         private readonly string mPC;
@@ -21,7 +21,7 @@ namespace Industriemonitor.Tests
         private readonly byte[][] mSavedConfigs;
         private readonly System.Windows.Forms.Timer mConfirm = new System.Windows.Forms.Timer();
 
-        public DialogsPart3Tests() : base(Address, 5088)
+        public StorageAndParameterSetDialogsTests() : base(Address, 5088)
         {
             mSavedConfigs = SaveConfigFiles();
             mPC = Path.Combine(mRoot, "pc");

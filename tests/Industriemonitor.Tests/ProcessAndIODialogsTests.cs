@@ -11,13 +11,13 @@ namespace Industriemonitor.Tests
     /// through the dialogs' own handlers against an in-process stand-in of type 5091 (MP85A-DPS)
     /// on 127.0.0.71; reading back means opening the dialog anew.
     /// </summary>
-    public class DialogsPart2Tests : StandInMonitor
+    public class ProcessAndIODialogsTests : StandInMonitor
     {
         private const string Address = "127.0.0.71";
         private readonly Timer mAnswer = new Timer();
         private int mQuestions;
 
-        public DialogsPart2Tests() : base(Address, 5091)
+        public ProcessAndIODialogsTests() : base(Address, 5091)
         {
             OpenForm();
             ConnectDevice();
