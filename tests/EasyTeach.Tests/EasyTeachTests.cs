@@ -137,6 +137,10 @@ namespace EasyTeach.Tests
                 Assert.Equal(0, cs.ActiveFlag);
                 Assert.Equal(1, cs.CurveVisibleFalg);
                 Assert.Equal(Color.Red.ToArgb(), cs.CurveColor.ToArgb());
+
+                // A short file with another root is no project either.
+                File.WriteAllText(project, "<?xml version=\"1.0\"?>\n<other/>\n");
+                Assert.Equal(2, main.GetType().GetMethod("XMLLoadProject", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, args));
             }
         }
     }
