@@ -972,7 +972,7 @@ namespace Industriemonitor
         if (dataGridCurves.Rows[(int)PlotNr].Cells[1].Value.ToString().Contains(Industriemonitor.Properties.Resources.txt_CurrentCurve) == false )
         {
           // remove curve
-          mDiagram.Plots[PlotNr].Clear();
+          mDiagram.Plots[(int)dataGridCurves.Rows[(int)PlotNr].Cells[2].Value].Clear();
         }
       }
 
