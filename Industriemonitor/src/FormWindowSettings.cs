@@ -1437,13 +1437,13 @@ namespace Industriemonitor
 
         private void UpdateCurvesInGraph()
         {
-            // Clears the plots at the positions of all rows that do not mark the device's current
-            // curve, then reloads every file-backed row from disk. This happens on each call.
+            // Clears the plots of all rows that do not mark the device's current curve, then
+            // reloads every file-backed row from disk. This happens on each call.
             for (int k = 0; k < dataGridCurves.Rows.Count; k++)
             {
                 if (dataGridCurves.Rows[k].Cells[1].Value.ToString().Contains(Resources.txt_CurrentCurve)==false)
                 {
-                    mDiagram.Plots[k].Clear();
+                    mDiagram.Plots[(int)dataGridCurves.Rows[k].Cells[2].Value].Clear();
                 }
             }
             for (int k = 0; k < dataGridCurves.Rows.Count; k++)
