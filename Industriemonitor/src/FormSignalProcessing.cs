@@ -145,13 +145,8 @@ namespace Industriemonitor
 			{
 				CurrDeviceWorker.Device.OverwriteZeroBalanceOnParametersetChanged = true;
 			}
-			// Refreshes the snapshot before parsing. If a parse below fails and Cancel follows,
-			// the device returns to its state when OK was pressed, including any zero measurement
-			// taken in this dialog.
-			ZeroValX = CurrDeviceWorker.Device.ChannelX.ZeroValue;
-			ZeroValY = CurrDeviceWorker.Device.ChannelY.ZeroValue;
-			ZeroRefX = CurrDeviceWorker.Device.ChannelX.ZeroRef;
-			ZeroRefY = CurrDeviceWorker.Device.ChannelY.ZeroRef;
+			// The snapshot of the constructor stays: if a parse below fails and Cancel follows, the
+			// device returns to its state when the dialog opened, zero measurements included.
 			try
 			{
 				// float.Parse uses the current culture. Each failure marks its text box and

@@ -109,6 +109,24 @@ namespace Industriemonitor.Tests
         }
 
         [Fact]
+        public void SignalProcessing_CancelAfterAnOKThatFailed_PutsBackTheZeroOfTheStart()
+        {
+            MP85 device = ConnectDevice();
+            float zero = device.ChannelX.ZeroValue;
+            using (FormSignalProcessing dialog = new FormSignalProcessing(mForm))
+            {
+                Field<TextBox>(dialog, "tbReferenceNullX").Text = "5";
+                CallHandler(dialog, "btnMeasureX1_Click");
+                Assert.NotEqual(zero, device.ChannelX.ZeroValue);
+                Field<TextBox>(dialog, "tbZeroValueY").Text = "abc";
+                CallHandler(dialog, "buttonOK_Click");
+                CallHandler(dialog, "buttonCancel_Click");
+            }
+            Assert.Equal(zero, device.ChannelX.ZeroValue);
+            Assert.Equal(0f, device.ChannelX.ZeroRef);
+        }
+
+        [Fact]
         public void SensorSettings_NameLongerThan15IsRefused_NewSettingsReadBackOnReopening()
         {
             MP85 device = ConnectDevice();
