@@ -309,6 +309,7 @@ namespace Industriemonitor
                 if (FileIsInMMCFolder(Mes85FileC, Path85))
                 {
                     CurrDevice.ProcessFiles.MMC.GetFile(lPath, fullPath, null);
+                    // The nearest result file at or below this process number holds its entry.
                     for (Int64 ProzessNumber2 = ProzessNumber; ProzessNumber2 > 0; ProzessNumber2--)
                     {
                         tmpRMes85FileR = ProcessState.ToString("00") + ProzessNumber2.ToString("000000") + ".R85";
@@ -318,6 +319,7 @@ namespace Industriemonitor
                             {
                                 CurrDevice.ProcessFiles.MMC.GetFile(lPath, PathMain + tmpRMes85FileR, null);
                             }
+                            break;
                         }
                     }
                 }
@@ -338,6 +340,7 @@ namespace Industriemonitor
                             {
                                 CurrDevice.ProcessFiles.MMC.GetFile(lPath, PathMain + tmpRMes85FileR, null);
                             }
+                            break;
                         }
                     }
                 }
@@ -941,8 +944,11 @@ namespace Industriemonitor
                     // FileNames exposes this list; it holds only the last file clicked.
                     mSelectedFileNames.Clear();
                     mSelectedFileNames.Add(this.mPath + @"\" + this.dataGridViewFiles.Rows[e.RowIndex].Cells[COL_NAME].Value.ToString());
+                    // The reload clears the rows' tags (CellValueNeeded sets them again only for
+                    // the rows it paints), so the clicked row's tag is taken before it.
+                    object RowTag = this.dataGridViewFiles.Rows[e.RowIndex].Tag;
                     UpdateComplete();
-                    if (this.dataGridViewFiles.Rows[e.RowIndex].Tag == typeof(CurveFile))
+                    if (RowTag == typeof(CurveFile))
                     {
                         this.mDiagram.RemoveAll();
                         CurveFileName = this.mPath + @"\" + this.dataGridViewFiles.Rows[e.RowIndex].Cells[COL_NAME].Value.ToString();
@@ -979,7 +985,7 @@ namespace Industriemonitor
                             this.tabControl1.SelectedTabIndex = 2;
                         }
                     }
-                    else if (this.dataGridViewFiles.Rows[e.RowIndex].Tag == typeof(ResultFile))
+                    else if (RowTag == typeof(ResultFile))
                     {
                         this.mResFile = new ResultFile(this.mPath + @"\" + this.dataGridViewFiles.Rows[e.RowIndex].Cells[COL_NAME].Value.ToString());
                         if (mResFile != null)
@@ -1644,7 +1650,7 @@ namespace Industriemonitor
                                     }
                                     if ((hdr & 0x0080) == 0x0080)
                                     {
-                                        sValue = sValue + Environment.NewLine + Industriemonitor.Properties.Resources.txt_MaxX;
+                                        sValue = sValue + Environment.NewLine + Industriemonitor.Properties.Resources.txt_MaxY;
                                     }
                                     if ((hdr & 0x0100) == 0x0100)
                                     {

@@ -181,7 +181,11 @@ namespace Industriemonitor.Tests
         public void CurveFile_IsDrawnWithItsResultEntry_DetailsHapticAndLimitsFilled()
         {
             RunCyclesWithWindows(3);
-            Open(CopyCardToPC());
+            string pc = CopyCardToPC();
+            // Window "Rise" passed with its maximum Y out of limits (result bits 0x8080).
+            string results = Path.Combine(pc, "01000001.R85");
+            File.WriteAllText(results, File.ReadAllText(results).Replace("10563;30;32768", "10563;30;32896"));
+            Open(pc);
             Click("01000002.C85");
 
             Assert.Equal(2, (int)Field<DevComponents.DotNetBar.TabControl>(mDialog, "tabControl1").SelectedTabIndex);
@@ -193,6 +197,7 @@ namespace Industriemonitor.Tests
             Assert.Equal(3, windows.RowCount);
             Assert.Equal("Rise", windows.Rows[1].Cells[0].Value);
             Assert.Equal(Properties.Resources.txt_Left, windows.Rows[1].Cells[2].Value);
+            Assert.Equal(Environment.NewLine + Properties.Resources.txt_MaxY + Environment.NewLine + Properties.Resources.txt_OK, windows.Rows[1].Cells[1].Value);
 
             DataTable haptic = (DataTable)Field<DataGrid>(mDialog, "dataGridHaptic").DataSource;
             Assert.Equal("Click", haptic.Rows[0][0]);
@@ -256,6 +261,23 @@ namespace Industriemonitor.Tests
             // The result file is named after the first process of the run (01000001.R85).
             Assert.NotNull(Field<ResultFile>(mDialog, "mResFile"));
             Assert.Equal(4, Field<DataGridView>(mDialog, "dataGridViewProcesses").RowCount);
+        }
+
+        [Fact]
+        public void Card_CurveOfAProcessWithItsOwnResultFile_FetchesThatResultFileAlone()
+        {
+            // A new result file for each process (0x2505): processes 2 and 3 have their own.
+            Assert.Equal("OK", mDevice.Handle("W 9477 0 U16 1"));
+            mDevice.Cycle();
+            mDevice.Cycle();
+            Open(Path.Combine(mRoot, "empty"));
+            UseCard();
+            Click("01000000");
+            Click("01000003.C85");
+
+            string cache = Path.Combine(Application.UserAppDataPath, "MMC_Cache");
+            Assert.True(File.Exists(Path.Combine(cache, "01000003.R85")));
+            Assert.False(File.Exists(Path.Combine(cache, "01000002.R85")));
         }
 
         [Fact]
