@@ -399,31 +399,14 @@ namespace Industriemonitor
             Pen p6 = new Pen(Color.Green);
 
 
-            RectangleF rect = new RectangleF(0, 0, 0, 0);
+            RectangleF rect = GetCurveRectangle(ListOfDataCurvePoints[0]);
             RectangleF temp;
-            // The reference rectangle takes the largest X, Y, Width and Height over all curves,
-            // starting from zero, rather than their union. Curves that differ much in position can
-            // therefore land partly outside the bitmap.
+            // The reference rectangle is the union of the curves' rectangles, so every curve,
+            // wherever it lies, maps into the middle of the bitmap.
             for (j = 0; j < ListOfDataCurvePoints.Count; j++)
             {
                 temp = GetCurveRectangle(((PointF[])ListOfDataCurvePoints[j]));
-
-                if (temp.X > rect.X)
-                {
-                    rect.X = temp.X;
-                }
-                if (temp.Y > rect.Y)
-                {
-                    rect.Y = temp.Y;
-                }
-                if (temp.Width > rect.Width)
-                {
-                    rect.Width = temp.Width;
-                }
-                if (temp.Height > rect.Height)
-                {
-                    rect.Height = temp.Height;
-                }
+                rect = RectangleF.Union(rect, temp);
             }
             
             float outerScaleX = XSIZEOFBMP / rect.Width;

@@ -556,9 +556,11 @@ namespace Industriemonitor
       {
         MeasureMinVal = float.MaxValue;
         MeasureMaxVal = float.MinValue;
-        for ( j = 0; j < mDiagram.Plots[CurveNr].PointCount; j++ )
+        // The plot behind a row is found through cell 2.
+        n = (int)dataGridCurves.Rows[CurveNr].Cells[2].Value;
+        for ( j = 0; j < mDiagram.Plots[n].PointCount; j++ )
         {
-          xy = mDiagram.Plots[CurveNr].GetPoint( (uint) j );
+          xy = mDiagram.Plots[n].GetPoint( (uint) j );
           x  = (float)xy.X;
           if( MeasureMinVal > x )
             MeasureMinVal = x;
@@ -566,7 +568,7 @@ namespace Industriemonitor
             MeasureMaxVal = x;
         }
 
-        if ( mDiagram.Plots[CurveNr].PointCount > 0 )
+        if ( mDiagram.Plots[n].PointCount > 0 )
         {
           if ( MeasureMinVal > MaximumOfMinVal )
             MaximumOfMinVal = MeasureMinVal;
@@ -800,7 +802,7 @@ namespace Industriemonitor
       if ( mNumberOfEnvelopeSections == 3 )
         mNumberOfPointsInSection  = 30 / mNumberOfEnvelopeSections;
       else
-        mNumberOfPointsInSection = (32-1) / mNumberOfEnvelopeSections;
+        mNumberOfPointsInSection = 32 / mNumberOfEnvelopeSections;
 
       comboBoxEnvelopeSection.Items.Clear();
       for ( int i = 1; i <= mNumberOfEnvelopeSections; i++ )
@@ -1431,7 +1433,8 @@ namespace Industriemonitor
       int nextLimitPoint          = Math.Min( tmp + mNumberOfPointsInSection, EntryCount + 1 );
 
       // XR Wert wurde manuel verändert
-      if ( float.Parse( textBoxXPos.Text ) < mUpperBand[mPreviousEnvelopeLimitPoint].Y 
+      // The left edge must lie left of the next limit; the adjust methods check the rest.
+      if ( float.Parse( textBoxXPos.Text ) < mUpperBand[mNextEnvelopeLimitPoint].X 
            && Section_XVal_Modified == true )
       {
         // Flags are cleared first, so the next refresh only acts on new edits.

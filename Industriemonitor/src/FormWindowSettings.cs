@@ -151,7 +151,7 @@ namespace Industriemonitor
             // save time out
             mTimeoutBuffer = TouchNavi.TimeoutInMs;
             // The navigation timeout is set to -1 while this screen is open. The old value is kept
-            // in mTimeoutBuffer and written back only in buttonOK_Click.
+            // in mTimeoutBuffer and written back by OK and by Cancel.
             TouchNavi.TimeoutInMs = -1;
 
             // We need Tolerance windows. RangeWindow usage is transparent.
@@ -198,7 +198,7 @@ namespace Industriemonitor
             comboDeltaY.SelectedIndex = 0;
 
             TolWindowCount = mNumberOfToleranceWindows;
-            // Pairs with SetTimeOutLow in buttonOK_Click.
+            // Pairs with SetTimeOutLow in buttonOK_Click and buttonCancel_Click.
             FormMainPanel.SetTimeOutHigh();
             // DeltaY is stored as an index; values outside 0..8 fall back to index 3.
             i = 3;
@@ -387,9 +387,9 @@ namespace Industriemonitor
         }
 
         /// <summary>
-        /// Upload tolerance windows to device
+        /// Upload tolerance windows to device. A failed write is shown and gives false.
         /// </summary>
-        private void SetToleranceWindows()
+        private bool SetToleranceWindows()
         {
             if (mDevice.IsConnected)
             {
@@ -417,8 +417,11 @@ namespace Industriemonitor
                 }
                 catch (Exception E)
                 {
+                    MessageBox.Show(E.Message);
+                    return false;
                 }
             }
+            return true;
         }
 
         /// <summary>
@@ -484,8 +487,10 @@ namespace Industriemonitor
             Settings.Default.Save();
             ConfigurationIO.BackupConfigurationFile();
             Cursor.Current = Cursors.WaitCursor;
-            // Local edits reach the device here, followed by AlarmWindow.Apply.
-            SetToleranceWindows();
+            // Local edits reach the device here, followed by AlarmWindow.Apply. A failed write
+            // keeps the screen open.
+            if (!SetToleranceWindows())
+                return;
             CurrDevice.Evaluation.AlarmWindow.Apply();
 
             Cursor.Current = Cursors.WaitCursor;
@@ -525,7 +530,9 @@ namespace Industriemonitor
             catch (Exception EX)
             {
             }
+            FormMainPanel.SetTimeOutLow();
             TouchKey.Visible = false;
+            TouchNavi.TimeoutInMs = (int)mTimeoutBuffer;
             Close();
         }
 
@@ -739,9 +746,11 @@ namespace Industriemonitor
             {
                 xMin = float.MaxValue;
                 xMax = float.MinValue;
-                for (m = 0; m < mDiagram.Plots[i].PointCount; m++)
+                // The plot behind a row is found through cell 2.
+                n = (int)dataGridCurves.Rows[i].Cells[2].Value;
+                for (m = 0; m < mDiagram.Plots[n].PointCount; m++)
                 {
-                    pp = mDiagram.Plots[i].GetPoint((uint)m);
+                    pp = mDiagram.Plots[n].GetPoint((uint)m);
                     x = (float)pp.X;
 
                     if (xMin > x)
@@ -754,7 +763,7 @@ namespace Industriemonitor
                     }
                 }
 
-                if(mDiagram.Plots[i].PointCount > 0)
+                if(mDiagram.Plots[n].PointCount > 0)
                 {
                     if (xMin > plotRangeXMin)
                     {
@@ -1067,7 +1076,7 @@ namespace Industriemonitor
         private void btnGenerateNewEvalWindow_Click(object sender, EventArgs e)
         {
             FormMainPanel.userControlMULTIMonitor1.ShowAnimation(true);
-            int i, m;
+            int i, m, n;
             float plotRangeXMin = float.MaxValue;
             float plotRangeXMax = float.MinValue;
             float dataMax = float.MinValue;
@@ -1102,9 +1111,10 @@ namespace Industriemonitor
                 plotRangeXMax = float.MinValue;
                 dataMin = float.MaxValue;
                 dataMax = float.MinValue;
-                for (m = 0; m < mDiagram.Plots[i].PointCount; m++)
+                n = (int)dataGridCurves.Rows[i].Cells[2].Value;
+                for (m = 0; m < mDiagram.Plots[n].PointCount; m++)
                 {
-                    pp = mDiagram.Plots[i].GetPoint((uint)m);
+                    pp = mDiagram.Plots[n].GetPoint((uint)m);
                     x = (float)pp.X;
                     y = (float)pp.Y;
                     if (plotRangeXMin > x)
@@ -1124,7 +1134,7 @@ namespace Industriemonitor
                         dataMax = y;
                     }
                 }
-                if(mDiagram.Plots[i].PointCount > 0)
+                if(mDiagram.Plots[n].PointCount > 0)
                 {
                     if (plotRangeXMin < dataMinX)
                     {

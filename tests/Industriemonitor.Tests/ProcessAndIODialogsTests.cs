@@ -14,8 +14,6 @@ namespace Industriemonitor.Tests
     public class ProcessAndIODialogsTests : StandInMonitor
     {
         private const string Address = "127.0.0.71";
-        private readonly Timer mAnswer = new Timer();
-        private int mQuestions;
 
         public ProcessAndIODialogsTests() : base(Address, 5091)
         {
@@ -24,25 +22,7 @@ namespace Industriemonitor.Tests
 
             // Answers Yes to the question the digital I/O dialogs ask when a setting could not be
             // read (the stand-in's new device holds 0, no valid code).
-            mAnswer.Interval = 100;
-            mAnswer.Tick += delegate
-            {
-                foreach (Form f in new System.Collections.ArrayList(Application.OpenForms))
-                {
-                    if (f.GetType().Name == "MessageBoxForm" && f.Visible)
-                    {
-                        mQuestions++;
-                        f.DialogResult = DialogResult.Yes;
-                    }
-                }
-            };
-            mAnswer.Start();
-        }
-
-        public override void Dispose()
-        {
-            mAnswer.Dispose();
-            base.Dispose();
+            AnswerMessageBoxes(DialogResult.Yes);
         }
 
         private static void Select(object dialog, string combo, int index)
@@ -209,7 +189,7 @@ namespace Industriemonitor.Tests
                 Select(dialog, "cb_Switch1_x", 3);
                 CallHandler(dialog, "buttonOK_Click");
             }
-            Assert.Equal(1, mQuestions);
+            Assert.Equal(1, mMessageBoxes);
             Assert.Equal("102", Read(8998, 1, "I16"));
             // 5091 codes the switch inputs with a gap: index 3 is 107.
             Assert.Equal("107", Read(9024, 0, "I16"));
@@ -233,7 +213,7 @@ namespace Industriemonitor.Tests
                 Select(dialog, "cbOut8", 47);
                 CallHandler(dialog, "buttonOK_Click");
             }
-            Assert.Equal(1, mQuestions);
+            Assert.Equal(1, mMessageBoxes);
             Assert.Equal("2000", Read(0x2310, 0, "I16"));
             Assert.Equal("136", Read(0x2313, 0, "I16"));
             Assert.Equal("135", Read(0x2315, 0, "I16"));

@@ -25,6 +25,9 @@ namespace Industriemonitor.Tests
         protected readonly MP85A.Device mDevice;
         protected readonly MP85A.Server mServer;
         protected FormMain mForm;
+        private System.Windows.Forms.Timer mAnswer;
+        /// <summary>How many message boxes AnswerMessageBoxes has closed.</summary>
+        protected int mMessageBoxes;
 
         protected StandInMonitor(string address, ushort amplifierType)
         {
@@ -54,8 +57,31 @@ namespace Industriemonitor.Tests
             return mForm.userControlMULTIMonitor1.CurrentDevice;
         }
 
+        /// <summary>From now on a timer closes every message box that is shown with result and counts it.</summary>
+        protected void AnswerMessageBoxes(System.Windows.Forms.DialogResult result)
+        {
+            mAnswer = new System.Windows.Forms.Timer();
+            mAnswer.Interval = 100;
+            mAnswer.Tick += delegate
+            {
+                foreach (System.Windows.Forms.Form f in new System.Collections.ArrayList(System.Windows.Forms.Application.OpenForms))
+                {
+                    if (f.GetType().Name == "MessageBoxForm" && f.Visible)
+                    {
+                        mMessageBoxes++;
+                        f.DialogResult = result;
+                    }
+                }
+            };
+            mAnswer.Start();
+        }
+
         public virtual void Dispose()
         {
+            if (mAnswer != null)
+            {
+                mAnswer.Dispose();
+            }
             mForm.userControlMULTIMonitor1.SetDevices(new string[0]);
             mForm.Dispose();
             mServer.Stop();
