@@ -954,10 +954,15 @@ namespace Industriemonitor
             }
             catch (System.Exception ex)
             {
+                // A failed set ends the run: the set active before it is put back and the error
+                // is shown.
                 locked = false;
                 this.Enabled = true;
                 TouchNavi.TimeoutInMs = LastTimeoutInMS;
                 SetControlsToCopyState(false);
+                MessageBox.Show(ex.Message);
+                if (currentParameterset > 0)
+                    CurrDeviceWorker.Device.RestoreParameterSet(currentParameterset);
             }
 
         }

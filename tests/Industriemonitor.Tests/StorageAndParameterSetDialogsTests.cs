@@ -188,6 +188,25 @@ namespace Industriemonitor.Tests
         }
 
         [Fact]
+        public void BackupRestore_FlashSetBackupIntoAMissingFolder_PutsTheActiveSetBack()
+        {
+            AnswerMessageBoxes(DialogResult.OK);
+            MP85 device = mForm.userControlMULTIMonitor1.CurrentDevice;
+            device.RestoreParameterSet(1);
+            using (FormBackupRestore dialog = new FormBackupRestore(mForm))
+            {
+                Call(dialog, "radioBackup_Click", null, EventArgs.Empty);
+                Field<Label>(dialog, "lbPCFlashPath").Text = Path.Combine(mRoot, "missing");
+                DataGridView sets = Field<DataGridView>(dialog, "dataGridViewFlashPS");
+                sets.ClearSelection();
+                sets.Rows[2].Selected = true;
+                Call(dialog, "btnCopyFlashToPC_Click", null, EventArgs.Empty);
+            }
+            Assert.Equal(1, device.CurrentParameterset);
+            Assert.Equal(1, mMessageBoxes);
+        }
+
+        [Fact]
         public void ParameterSets_CardSlotNamedSavedLoadedAndDeleted_ParsetsInfFollows()
         {
             string slot = CardFile(@"\MP85\BIN_PAR\MP85P005.BIN");
