@@ -71,12 +71,13 @@ namespace EasyTeach
 		{
 			base.OnPrintPage(e);
 			
-			// The table area is shifted 65 right and 40 down and stops 150 short of the page
-			// bottom. That leaves room for the page number line drawn 60 above the bottom.
+			// The table area is shifted 65 right and 40 down and ends at 660 from the top, where
+			// the first page's chart caption begins. Every page uses the same area, so the pages
+			// split the rows alike.
 			var pos_rect = new Rectangle(e.PageBounds.X + 65, 
 			                             e.PageBounds.Y + 40, 
 			                             e.PageBounds.Width - 65, 
-			                             e.PageBounds.Height - 150);
+			                             660 - 40);
 			
 			// Incremented before drawing, so the first printed page is 1. CurrPageNr is reset
 			// in OnBeginPrint, so every print job starts again at page 1.

@@ -143,5 +143,36 @@ namespace EasyTeach.Tests
                 Assert.Equal(2, main.GetType().GetMethod("XMLLoadProject", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, args));
             }
         }
+
+        [Fact]
+        public void ReportPrint_TableOfAFullFirstPageEndsAboveTheChartCaption()
+        {
+            FarPoint.Win.Spread.FpSpread spread = new FarPoint.Win.Spread.FpSpread();
+            FarPoint.Win.Spread.SheetView sheet = new FarPoint.Win.Spread.SheetView();
+            spread.Sheets.AddRange(new FarPoint.Win.Spread.SheetView[] { sheet });
+            sheet.RowCount = 100;
+            sheet.ColumnCount = 3;
+            Type type = typeof(Analysis).Assembly.GetType("EasyTeach.ReportPrintDocument");
+            System.Drawing.Printing.PrintDocument doc = (System.Drawing.Printing.PrintDocument)Activator.CreateInstance(type, spread);
+            foreach (string line in new[] { "StrHeaderLine", "StrDateLine", "StrChartHeaderLine" })
+            {
+                type.GetField(line).SetValue(doc, "");
+            }
+            using (Bitmap page = new Bitmap(850, 1100))
+            using (Graphics g = Graphics.FromImage(page))
+            {
+                g.Clear(Color.White);
+                Call(doc, "OnBeginPrint", new System.Drawing.Printing.PrintEventArgs());
+                Call(doc, "OnPrintPage", new System.Drawing.Printing.PrintPageEventArgs(g, new Rectangle(100, 100, 650, 900), new Rectangle(0, 0, 850, 1100), null));
+                // The chart's caption and image go from 660 down; the page number line is at 1040.
+                for (int y = 660; y < 1040; y++)
+                {
+                    for (int x = 0; x < page.Width; x++)
+                    {
+                        Assert.True(page.GetPixel(x, y).ToArgb() == Color.White.ToArgb(), x + "," + y);
+                    }
+                }
+            }
+        }
     }
 }
