@@ -556,10 +556,11 @@ namespace BelreVel
                         break;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                // Any parse or device error ends the write without a message. Only the stripped
-                // value box remains changed.
+                // Any parse or device error ends the write and is shown. Only the stripped value
+                // box remains changed.
+                MessageBox.Show(ex.Message);
                 return;
             }
         }
