@@ -403,7 +403,7 @@ namespace Industriemonitor
             RectangleF temp;
             // The reference rectangle is the union of the curves' rectangles, so every curve,
             // wherever it lies, maps into the middle of the bitmap.
-            for (j = 0; j < ListOfDataCurvePoints.Count; j++)
+            for (j = 1; j < ListOfDataCurvePoints.Count; j++)
             {
                 temp = GetCurveRectangle(((PointF[])ListOfDataCurvePoints[j]));
                 rect = RectangleF.Union(rect, temp);
